@@ -1,0 +1,55 @@
+using System;
+using System.Runtime.InteropServices;
+using std;
+
+using gb.cs;
+
+namespace gb.cs.graphics
+{
+	/// <summary>
+	/// Holds a native model pointer without owning it; __dtor only suppresses finalization and
+	/// frees nothing.
+	/// </summary>
+	public abstract class Model_cs
+	{
+		unsafe protected gb.graphics.Model* mpModel;
+
+		unsafe public Model_cs(gb.graphics.Model* pModel) {
+			this.mpModel = pModel;
+		}
+		/// <summary>
+		/// Reads the native name buffer as null-terminated ANSI text; a fresh managed string is
+		/// built each call.
+		/// </summary>
+		unsafe public string GetName() { 
+			IntPtr i;
+			unsafe {
+				i = (IntPtr) gb.d.data(&mpModel->Name);
+			}
+			return Marshal.PtrToStringAnsi(i);
+		}
+		unsafe public uint GetID() { return (uint)mpModel->ID; }
+
+		abstract public ModelEnum_cs GetModelType();
+		
+		public virtual unsafe gb.graphics.Model* GetInner() {
+			return mpModel;
+		}
+		
+		#region IDisposable Members
+		public virtual void __dtor() {
+			GC.SuppressFinalize(this);
+		}
+		#endregion
+		
+		abstract public int InitTexture(int generateTexture);
+		abstract public void GenerateTexture();
+		abstract public void DeleteTexture();
+		abstract public Motion_cs GetMotion(uint id);
+		abstract public Motion_cs GetMotionAt(int index);
+	}
+
+	public partial class VertexModel_cs:Model_cs {
+		unsafe private gb.graphics.VertexModel* mpVModel;
+	}
+}
