@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using CsGL.OpenGL;
 
-namespace dravovia.cs.app {
+namespace gb.cs.app {
 public class App : System.Windows.Forms.Form
 {
 	private bool _isDone;
@@ -28,6 +28,7 @@ public class App : System.Windows.Forms.Form
 
 	public App()
 	{
+		InitializeComponent ();
 		_isDone = false;
 		// This runs from the base constructor, so a derived override executes before the derived
 		// constructor body has run.
