@@ -5,6 +5,10 @@ namespace gb.cs.graphics
 	/// </summary>
 	public abstract class FileExt_cs
 	{
+		public const string VModel = "gv1";
+		public const string SMesh = "gm1";
+		public const string SMotion = "gm2";
+
 		public FileExt_cs ()
 		{
 		}

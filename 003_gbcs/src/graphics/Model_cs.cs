@@ -47,6 +47,33 @@ namespace gb.cs.graphics
 		abstract public void DeleteTexture();
 		abstract public Motion_cs GetMotion(uint id);
 		abstract public Motion_cs GetMotionAt(int index);
+
+		unsafe public int GetNumMotions() { return gb_GetNumMotions(mpModel); }
+		/// <summary>
+		/// The extent of the box around every frame's vertices.
+		/// </summary>
+		unsafe public gb.cs.math.V3_cs GetSize() {
+			gb.math.V3 v;
+			gb_GetSize(mpModel, &v);
+			return new gb.cs.math.V3_cs(&v);
+		}
+		/// <summary>
+		/// The middle of the box around every frame's vertices.
+		/// </summary>
+		unsafe public gb.cs.math.V3_cs GetCenter() {
+			gb.math.V3 v;
+			gb_GetCenter(mpModel, &v);
+			return new gb.cs.math.V3_cs(&v);
+		}
+
+		#region C Imports
+		    [DllImport(constants.DLLFILE)]
+		    unsafe private static extern int gb_GetNumMotions (gb.graphics.Model * pModel);
+		    [DllImport(constants.DLLFILE)]
+		    unsafe private static extern void gb_GetSize (gb.graphics.Model * pModel, gb.math.V3 * size);
+		    [DllImport(constants.DLLFILE)]
+		    unsafe private static extern void gb_GetCenter (gb.graphics.Model * pModel, gb.math.V3 * center);
+		#endregion
 	}
 
 	public partial class VertexModel_cs:Model_cs {

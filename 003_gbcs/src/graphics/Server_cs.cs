@@ -23,7 +23,8 @@ namespace gb.cs.graphics
 		LIGHTING = 0,
 		TEXTURING = 1,
 		DEPTHWRITE = 2,
-		CULLBACKFACE = 3
+		CULLBACKFACE = 3,
+		SmoothShading = 4
 	}
 
 	public class TrackData_cs
@@ -31,9 +32,7 @@ namespace gb.cs.graphics
 		unsafe private gb.graphics.TrackData* tdata;
 
 		unsafe public TrackData_cs() {
-			// The native allocator result arrives as an int and is cast to a pointer, so this
-			// assumes pointers fit in 32 bits.
-			tdata = (gb.graphics.TrackData*)gb_newTrackData( );
+			tdata = gb_newTrackData( );
 		}
 		
 		unsafe public void Set(uint id, MotionEnum_cs motionType, float weightfactor, float timefactor, float attack, float decay, float delayStart, float decayStart, uint appendedID) {
@@ -78,7 +77,7 @@ namespace gb.cs.graphics
 
 		#region C imports
 		    [DllImport(constants.DLLFILE)]
-		    unsafe private static extern int gb_newTrackData ();
+		    unsafe private static extern gb.graphics.TrackData* gb_newTrackData ();
 		#endregion
 		
 	}
@@ -94,9 +93,36 @@ namespace gb.cs.graphics
 		[DllImport(constants.DLLFILE)]
 		public static extern void	ClearData();
 		[DllImport(constants.DLLFILE)]
+		public static extern uint	Load(string file);
+		[DllImport(constants.DLLFILE)]
+		public static extern int	IsLoaded(string file);
+		[DllImport(constants.DLLFILE)]
 		public static extern void	Unload(uint ID);
+		[DllImport(constants.DLLFILE, EntryPoint = "GetModel")]
+		unsafe private static extern gb.graphics.Model*	gb_GetModel(uint ID);
+		/// <summary>
+		/// A new wrapper over the loaded model with that ID, or null for an unknown ID.
+		/// </summary>
+		unsafe public static Model_cs GetModel(uint ID) {
+			gb.graphics.Model* p = gb_GetModel(ID);
+			return p == null ? null : new VertexModel_cs((gb.graphics.VertexModel*)p);
+		}
+		[DllImport(constants.DLLFILE, EntryPoint = "GetModelState")]
+		unsafe private static extern gb.graphics.ModelState*	gb_GetModelState(uint ID);
+		unsafe public static ModelState_cs GetModelState(uint ID) {
+			gb.graphics.ModelState* p = gb_GetModelState(ID);
+			return p == null ? null : new VertexModelState_cs((gb.graphics.VertexModelState*)p);
+		}
 		[DllImport(constants.DLLFILE)]
 		public static extern void	Update();
+		[DllImport(constants.DLLFILE)]
+		unsafe private static extern void	AttachMeshState(gb.graphics.MeshState* ms);
+		/// <summary>
+		/// Puts the mesh on the list that the next Update draws.
+		/// </summary>
+		unsafe public static void AttachMeshState(MeshState_cs ms) {
+			AttachMeshState(ms.GetInner());
+		}
 		[DllImport(constants.DLLFILE)]
 		unsafe private static extern void	RemoveMeshState(gb.graphics.MeshState* ms);
 		/// <summary>

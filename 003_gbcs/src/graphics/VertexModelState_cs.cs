@@ -7,9 +7,19 @@ namespace gb.cs.graphics
 		unsafe private gb.graphics.VertexModelState* mpVModelState;
 		
 		/// <summary>
-		/// Declared here but never assigned in this part of the class.
+		/// Made with the state; Update points it at the native mesh state of that update.
 		/// </summary>
 		private VertexMeshState_cs vmeshstate_cs;
+
+		unsafe public VertexModelState_cs(gb.graphics.VertexModelState* pVMS)
+			: base((gb.graphics.ModelState*)pVMS) {
+			mpVModelState = pVMS;
+			vmeshstate_cs = new VertexMeshState_cs();
+		}
+
+		unsafe public override MeshState_cs Update(float dtime) {
+			return vmeshstate_cs.SetInner(gb_UpdateVMS(mpVModelState, dtime));
+		}
 
 		unsafe public gb.graphics.VertexModelState* GetInner() {
 			return mpVModelState;
@@ -41,6 +51,8 @@ namespace gb.cs.graphics
 		#region C Imports
 		    [DllImport(constants.DLLFILE)]
 		    unsafe private static extern void gb_setFpsVMS (gb.graphics.VertexModelState * mpVModelState, float fps);
+		    [DllImport(constants.DLLFILE)]
+		    unsafe private static extern gb.graphics.MeshState * gb_UpdateVMS (gb.graphics.VertexModelState * mpVModelState, float dtime);
 		#endregion
 	}
 }

@@ -42,9 +42,21 @@ namespace gb.cs.md2
 		}
 		
 		unsafe public gb.md2.Md2* GetInner() { return mpMd2; }
+
+		/// <summary>
+		/// Reads an MD2 file; null when it is missing or not an MD2.
+		/// </summary>
+		unsafe public static Md2_cs Load(string file) {
+			gb.md2.Md2* p = LoadMd2(file);
+			return p == null ? null : new Md2_cs(p);
+		}
+
+		public static string GetFileExt() { return "md2"; }
 		
 	
 		#region C Imports
+		    [DllImport(constants.DLLFILE)]
+		    unsafe private static extern gb.md2.Md2 * LoadMd2 (string file);
 		    [DllImport(constants.DLLFILE)]
 		    unsafe private static extern void DestroyMd2 (gb.md2.Md2 * pMd);
 		    [DllImport(constants.DLLFILE)]

@@ -51,7 +51,7 @@ namespace gb.cs.time
 		[DllImport(constants.DLLFILE)]
 		unsafe public static extern void    ResetTimer (int t);
 		
-		[DllImport(constants.DLLFILE)]
+		[DllImport(constants.DLLFILE, EntryPoint = "SecondsSinceTimer")]
 		public unsafe static extern float SecondsSince (int t);
         
 		[DllImport(constants.DLLFILE)]

@@ -1,0 +1,40 @@
+namespace gb.cs
+{
+	/// <summary>
+	/// The native library that the graphics and MD2 wrappers import (libgb.so).
+	/// </summary>
+	public class constants
+	{
+		public const string DLLFILE = "gb";
+	}
+}
+
+namespace gb.cs.time
+{
+	/// <summary>
+	/// The time server has its own library: its Initialize, Destroy and Update share their names
+	/// with the graphics server's.
+	/// </summary>
+	public class constants
+	{
+		public const string DLLFILE = "gbtime";
+	}
+}
+
+namespace gb
+{
+	public class constants
+	{
+		public const float MATH_INFINITY = float.PositiveInfinity;
+	}
+
+	/// <summary>
+	/// Reads a native string (std.d).
+	/// </summary>
+	public class d
+	{
+		unsafe public static sbyte* data(std.d* s) {
+			return s->p;
+		}
+	}
+}
