@@ -303,6 +303,7 @@ namespace GBEditor {
 		private void InitializeViews() {
 			// Create the list of available views
 			curView = emptyView = new EmptyView();
+			emptyView.Dock = DockStyle.Fill;
 			modelView = new ModelView();
 			modelView.Dock = DockStyle.Fill;
 			modelView.Hide();
@@ -703,8 +704,9 @@ namespace GBEditor {
 		/// </summary>
 		protected override void OnClosing(CancelEventArgs e) {
 			// Closing the window is always cancelled; the app only ends when menuExit_Click sets
-			// IsDone, so unsaved models get the same Yes/No/Cancel prompt as File > Exit.
-			menuExit_Click(null, EventArgs.Empty);
+			// IsDone, so unsaved models get the same Yes/No/Cancel prompt as File > Exit. Once the
+			// loop has ended, the servers are gone and Application.Exit closes without asking again.
+			if (!IsDone) menuExit_Click(null, EventArgs.Empty);
 			e.Cancel = true;
 		}
 

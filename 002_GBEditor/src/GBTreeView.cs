@@ -3,8 +3,6 @@ using System.Windows.Forms;
 
 namespace GBEditor {
 
-	public delegate void NodeAddedEventHandler(object sender, NodeAddedEventArgs e);
-
 	public class NodeAddedEventArgs : EventArgs {
 		private GBTreeNode _node;
 		public NodeAddedEventArgs(GBTreeNode node) {

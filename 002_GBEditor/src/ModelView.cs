@@ -11,7 +11,7 @@ namespace GBEditor
 {
 	//ModelView
 	public class ModelView
-		: View
+		: gb.cs.app.View
 	{
 		private ModelNodeData nData = null ;
 		private ModelState_cs model = null ;
@@ -93,7 +93,7 @@ namespace GBEditor
 					Server_cs.GetModel( model.GetModel().GetID() ).GenerateTexture() ;
                 
 					TrackData_cs idle = new TrackData_cs() ;
-					idle.Set( model.GetMotionID( 0 ), MotionEnum_cs.MOTION_LOOP ) ;
+					idle.Set( model.GetMotionID( 0 ), MotionEnum_cs.CYCLE ) ;
 					model.SetIdleTrack( idle ) ;
 				}
 			}
@@ -247,7 +247,7 @@ namespace GBEditor
 				if( e.KeyData == nData.KeyBindings[ i ].Key )
 				{
 					TrackData_cs trackData = new TrackData_cs() ;
-					trackData.Set( nData.KeyBindings[ i ].MotionID, MotionEnum_cs.MOTION_LOOP ) ;
+					trackData.Set( nData.KeyBindings[ i ].MotionID, MotionEnum_cs.CYCLE ) ;
 					model.AddTrack( trackData ) ;
 					break ;
 				}
@@ -262,7 +262,7 @@ namespace GBEditor
 					MotionEnum_cs motion = model.GetModel().GetMotion( nData.KeyBindings[ i ].MotionID ).GetMotionType() ;
 					// Only additive motions fade out on key release. Other motions keep playing
 					// after their track is added.
-					if( motion == MotionEnum_cs.MOTION_ADD )
+					if( motion == MotionEnum_cs.OVERLAY )
 						model.DecayTrack( nData.KeyBindings[ i ].MotionID ) ;
 					break ;
 				}

@@ -85,6 +85,19 @@ public class OpenGLControl : Control
 		base.OnHandleCreated (e);
 	}
 
+	// Mono leaves a handle made before the control had a parent on its hidden foster window, so
+	// the handle is made again inside the new parent, now or once the parent has its own.
+	protected override void OnParentChanged (EventArgs e)
+	{
+		base.OnParentChanged (e);
+		if (IsHandleCreated && Parent != null) {
+			if (Parent.IsHandleCreated)
+				RecreateHandle ();
+			else
+				DestroyHandle ();
+		}
+	}
+
 	protected override void OnHandleDestroyed (EventArgs e)
 	{
 		if (context != IntPtr.Zero) {

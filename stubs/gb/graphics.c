@@ -27,6 +27,7 @@ void glDisable(unsigned cap);
 void glDepthMask(unsigned char flag);
 void glCullFace(unsigned mode);
 void glShadeModel(unsigned mode);
+void glLightModeli(unsigned pname, int param);
 void glPushAttrib(unsigned mask);
 void glPopAttrib(void);
 void glBegin(unsigned mode);
@@ -44,6 +45,7 @@ void glTexImage2D(unsigned target, int level, int ifmt, int w, int h, int border
 #define GL_BACK			0x0405
 #define GL_CULL_FACE		0x0B44
 #define GL_LIGHTING		0x0B50
+#define GL_LIGHT_MODEL_TWO_SIDE	0x0B52
 #define GL_NORMALIZE		0x0BA1
 #define GL_TEXTURE_2D		0x0DE1
 #define GL_UNSIGNED_BYTE	0x1401
@@ -562,7 +564,8 @@ GB_API void Update(void)
 	int i, j, c;
 	if (!nmeshes) return;
 	glPushAttrib(GL_CURRENT_BIT | GL_ENABLE_BIT | GL_LIGHTING_BIT | GL_DEPTH_BUFFER_BIT | GL_POLYGON_BIT | GL_TEXTURE_BIT);
-	if (opts[OPTION_LIGHTING]) { glEnable(GL_LIGHTING); glEnable(GL_LIGHT0); glEnable(GL_NORMALIZE); }
+	/* Both sides are lit, so a model wound either way shows its faces. */
+	if (opts[OPTION_LIGHTING]) { glEnable(GL_LIGHTING); glEnable(GL_LIGHT0); glEnable(GL_NORMALIZE); glLightModeli(GL_LIGHT_MODEL_TWO_SIDE, 1); }
 	else glDisable(GL_LIGHTING);
 	glDepthMask(opts[OPTION_DEPTHWRITE] ? 1 : 0);
 	if (opts[OPTION_CULLBACKFACE]) { glEnable(GL_CULL_FACE); glCullFace(GL_BACK); }
