@@ -36,18 +36,14 @@ namespace Crownwood.Magic.Docking {
 		}
 	}
 
-	// The contents known to a DockingManager.
+	// Makes the contents of a DockingManager.
 	public class ContentCollection {
-		System.Collections.Generic.List<Content> list = new System.Collections.Generic.List<Content>();
-
 		internal ContentCollection() {
 		}
 
 		// Wraps a control in a Content; it is not shown until added to a zone or window.
 		public Content Add(Control control, string title) {
-			Content c = new Content(control, title);
-			list.Add(c);
-			return c;
+			return new Content(control, title);
 		}
 	}
 }

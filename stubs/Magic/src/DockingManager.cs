@@ -11,12 +11,11 @@ namespace Crownwood.Magic.Docking {
 		public event ContentHidingHandler ContentHiding;
 
 		ContainerControl container;
-		VisualStyle style;
 		ContentCollection contents = new ContentCollection();
 
+		// Only one look is drawn here, whatever the style.
 		public DockingManager(ContainerControl container, VisualStyle vs) {
 			this.container = container;
-			style = vs;
 		}
 
 		// Zones go outside the inner control and inside the outer one.
