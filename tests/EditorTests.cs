@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Crownwood.Magic.Docking;
@@ -90,6 +91,8 @@ namespace GBEditor.Tests
 				Assert.True(tree.ParentWindowContent.Top < props.ParentWindowContent.Top);
 				Assert.Same(ed["emptyView"], ed["curView"]);
 				Assert.Equal(((Control)ed["panel1"]).ClientSize, ((Control)ed["emptyView"]).Size);
+				ed.Select(ed.Models);
+				AssertModelsSelected(ed);
 			}
 		}
 
@@ -285,17 +288,31 @@ namespace GBEditor.Tests
 				string walker = ed.Convert("walker"), other = ed.Convert("other");
 				GBTreeNode first = ed.Open(walker), second = ed.Open(other);
 				ed.Select(first);
+				Editor.Call(ed.Form, "UpdateApp");
 				ed.Click("menuClose");
 				Assert.Equal(0, Server_cs.IsLoaded(walker));
 				Assert.Equal(new[] { second }, new[] { ed.Models.Nodes[0] });
 				Assert.Same(ed["emptyView"], ed["curView"]);
+				AssertModelsSelected(ed);
+
+				// The view shown again draws nothing of the closed model.
+				ed.Select(second);
+				Assert.Same(ed["modelView"], ed["curView"]);
 
 				// Closing a motion closes its whole model.
 				ed.Select(second.Nodes[0]);
 				ed.Click("menuClose");
 				Assert.Equal(0, Server_cs.IsLoaded(other));
 				Assert.Empty(ed.Models.Nodes);
+				AssertModelsSelected(ed);
 			}
+		}
+
+		static void AssertModelsSelected(Editor ed)
+		{
+			Assert.Same(ed.Models, ed.Tree.SelectedNode);
+			Assert.Same(ed["basePropContent"], ed["curPropContent"]);
+			Assert.DoesNotContain((MenuItem)ed["menuMotionDialog"], ((MenuItem)ed["menuView"]).MenuItems.Cast<MenuItem>());
 		}
 
 		[Fact]

@@ -377,8 +377,9 @@ namespace GBEditor {
 				case GBNodeType.Node:	
 					tmpContent = basePropContent;
 					// The Motion Dialog menu entry is only offered while a model or motion node is
-					// selected.
-					menuView.MenuItems.Remove(menuMotionDialog);
+					// selected. Mono's Remove throws for an item the menu doesn't hold.
+					if (menuView.MenuItems.Contains(menuMotionDialog))
+						menuView.MenuItems.Remove(menuMotionDialog);
 					break;
 				#endregion
 				#region VertexModel
@@ -670,6 +671,8 @@ namespace GBEditor {
 				if (models.Nodes.Count == 0)
 					models.IsModified = false;
 			}
+			// Select "Models" so the properties and View menu leave the removed node
+			gbTreeView.SelectedNode = gbModelsNode;
 			// Switch to empity view
 			SwitchView(emptyView);
 		}

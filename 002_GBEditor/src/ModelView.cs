@@ -82,6 +82,7 @@ namespace GBEditor
 				if( model != value )
 				{
 					model = value ;
+					mesh = null ;
 
 					modelSize = model.GetModel().GetSize() ;
 					modelCenter = model.GetModel().GetCenter() ;

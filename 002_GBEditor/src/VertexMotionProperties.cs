@@ -65,7 +65,7 @@ namespace GBEditor
             System.Drawing.Point lblStart = new Point(16, 16);
             System.Drawing.Size lblWidthHeight = new Size(100, 16);
             System.Drawing.Size tbxWidth = new Size(100, 16);
-            System.Drawing.Size btnWidthHeight = new Size(56, 20);
+            System.Drawing.Size btnWidthHeight = new Size(56, 22);
             int lblHeight = 1;
 
             //
