@@ -38,13 +38,13 @@ namespace GBEditor.Tests
 		}
 
 		[Fact]
-		public void ClosingTheWindowEndsTheLoopWithoutDestroy()
+		public void ClosingTheWindowEndsTheLoopAndDestroys()
 		{
 			CountingApp app = new CountingApp();
 			app.CloseInstead = true;
 			app.Run();
 			Assert.True(app.IsDisposed);
-			Assert.DoesNotContain("Destroy", app.Calls);
+			Assert.Equal("Destroy", app.Calls[app.Calls.Count - 1]);
 		}
 	}
 

@@ -51,8 +51,8 @@ namespace GBEditor.Tests
 		/// <summary>
 		/// File > Convert after its two dialogs: read, export, save.
 		/// </summary>
-		public string Convert(string name) {
-			string md2 = Md2File.Write(Path.Combine(Dir, name + ".md2"));
+		public string Convert(string name, bool flat = false) {
+			string md2 = Md2File.Write(Path.Combine(Dir, name + ".md2"), flat);
 			Assert.Equal(Md2_cs.GetFileExt(), gb.cs.io.Functions_cs.Extension(md2));
 			string gv1 = Path.Combine(Dir, name + "." + FileExt_cs.VModel);
 			VertexModel_cs.Save(gv1, Export_cs.ToVertexModel(Md2_cs.Load(md2)));
@@ -124,11 +124,16 @@ namespace GBEditor.Tests
 				Assert.Same(ed["vmodelPropContent"], ed["curPropContent"]);
 				Assert.Equal("VertexModel Properties", ((Content)ed["curPropContent"]).Title);
 				Assert.True(view.MenuItems.Contains(dialogItem));
-				// Fitted: the near plane follows the model's depth (9) and the far one is 1000 times it.
-				Assert.Equal(0.9f, mv.NearZ, 4);
-				Assert.Equal(900f, mv.FarZ, 2);
+				// Fitted: the near plane follows the larger of the model's height (20) and depth (9),
+				// and the far one is 1000 times it.
+				Assert.Equal(2f, mv.NearZ, 4);
+				Assert.Equal(2000f, mv.FarZ, 2);
 				for (int i = 0; i < 3; i++)
 					Editor.Call(ed.Form, "UpdateApp");
+
+				// A flat model gets the same planes from its height.
+				ed.Select(ed.Open(ed.Convert("flat", true)));
+				Assert.Equal(new[] { 2f, 2000f }, new[] { mv.NearZ, mv.FarZ });
 
 				ed.Select(ed.Models);
 				Assert.Same(ed["basePropContent"], ed["curPropContent"]);
@@ -138,6 +143,24 @@ namespace GBEditor.Tests
 
 		static void SetText(object form, string box, string text) { ((TextBox)Editor.Get(form, box)).Text = text; }
 		static string Text(object form, string box) { return ((TextBox)Editor.Get(form, box)).Text; }
+		/// <summary>
+		/// Runs the action, closing the modal message box it shows; true if one was shown.
+		/// </summary>
+		static bool ShowsMessage(Action action) {
+			bool shown = false;
+			using (Timer timer = new Timer()) {
+				timer.Interval = 50;
+				timer.Tick += delegate {
+					foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) {
+						shown = true;
+						f.Close();
+					}
+				};
+				timer.Start();
+				action();
+			}
+			return shown;
+		}
 
 		[Fact]
 		public void MotionPropertiesApplyResetAndLoad()
@@ -151,12 +174,19 @@ namespace GBEditor.Tests
 				Assert.Equal(new[] { "run", run.ID.ToString(), "15" }, new[] { Text(vmp, "tbxName"), Text(vmp, "tbxID"), Text(vmp, "tbxFps") });
 				Assert.Equal((2 / 15f).ToString(), Text(vmp, "tbxLength"));
 
+				// Text that is not a number is refused with a message, and nothing changes.
+				Motion_cs motion = Server_cs.GetModel(model.ID).GetMotion(run.ID);
+				float attack = motion.GetAttackLength();
 				SetText(vmp, "tbxAttackLen", "0.5");
+				SetText(vmp, "tbxFps", "ten");
+				Assert.True(ShowsMessage(() => vmp.HandleApplyClick(null, EventArgs.Empty)));
+				Assert.Equal(attack, motion.GetAttackLength());
+				Assert.False(run.IsModified);
+
 				SetText(vmp, "tbxDecayLen", "1.25");
 				SetText(vmp, "tbxFps", "10");
 				((ComboBox)Editor.Get(vmp, "cbxMotionType")).SelectedIndex = 1;
 				vmp.HandleApplyClick(null, EventArgs.Empty);
-				Motion_cs motion = Server_cs.GetModel(model.ID).GetMotion(run.ID);
 				Assert.Equal(new[] { 0.5f, 1.25f }, new[] { motion.GetAttackLength(), motion.GetDecayLength() });
 				Assert.Equal(MotionEnum_cs.OVERLAY, motion.GetMotionType());
 				Assert.Equal("0.2", Text(vmp, "tbxLength"));
@@ -202,6 +232,13 @@ namespace GBEditor.Tests
 				keys.SelectedIndex = keys.Items.IndexOf("A");
 				((Button)Editor.Get(dlg, "btnCancel")).PerformClick();
 				Assert.False(dlg.Visible);
+				Assert.Equal(Keys.None, dlg.Data.KeyBindings[0].Key);
+
+				// Opened again, the dialog shows the saved keys, and Save keeps them.
+				ed.Click("menuMotionDialog");
+				motions.SelectedIndex = 0;
+				Assert.Equal("None", keys.SelectedItem);
+				((Button)Editor.Get(dlg, "btnSave")).PerformClick();
 				Assert.Equal(Keys.None, dlg.Data.KeyBindings[0].Key);
 			}
 		}

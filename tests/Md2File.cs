@@ -5,14 +5,14 @@ namespace GBEditor.Tests
 {
 	/// <summary>
 	/// Writes a small Quake II MD2: one triangle, a 64x32 skin, one frame per name. In frame f the
-	/// packed vertices are (0,0,0), (10+2f,0,0) and (0,20,5+f), unpacked with scale (0.5,1,1) and
-	/// translate (1,2,3).
+	/// packed vertices are (0,0,0), (10+2f,0,0) and (0,20,5+f), or (0,20,0) for a flat model, unpacked
+	/// with scale (0.5,1,1) and translate (1,2,3).
 	/// </summary>
 	static class Md2File
 	{
 		public static readonly string[] Frames = { "stand01", "stand02", "stand03", "run1", "run2" };
 
-		public static string Write(string path)
+		public static string Write(string path, bool flat = false)
 		{
 			int nverts = 3, frameSize = 40 + 4 * nverts, ofsSt = 68, ofsTris = ofsSt + 3 * 4;
 			int ofsFrames = ofsTris + 12, ofsEnd = ofsFrames + Frames.Length * frameSize;
@@ -31,7 +31,7 @@ namespace GBEditor.Tests
 					byte[] name = new byte[16];
 					Encoding.ASCII.GetBytes(Frames[f]).CopyTo(name, 0);
 					w.Write(name);
-					w.Write(new byte[] { 0, 0, 0, 0, (byte)(10 + 2 * f), 0, 0, 0, 0, 20, (byte)(5 + f), 0 });
+					w.Write(new byte[] { 0, 0, 0, 0, (byte)(10 + 2 * f), 0, 0, 0, 0, 20, (byte)(flat ? 0 : 5 + f), 0 });
 				}
 			}
 			return path;

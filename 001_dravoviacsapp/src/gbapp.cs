@@ -45,9 +45,8 @@ public class App : System.Windows.Forms.Form
 			// handled.
 			Application.DoEvents ();
 		}
-		// Cleanup is skipped when the window was already disposed by closing.
-		if (!this.IsDisposed)
-			this.Destroy ();
+		// Cleanup runs also when the window was already disposed by closing.
+		this.Destroy ();
 		Application.Exit ();
 	}
 
@@ -98,6 +97,8 @@ public class View : OpenGLControl
 		base.OnSizeChanged (e);
 
 		Size size = Size;
+		// A minimized view has no height; one pixel keeps the ratio finite.
+		if (size.Height == 0) size.Height = 1;
 		double ratio = (double) size.Width / (double) size.Height;
 
 		OpenGL.glMatrixMode (OpenGL.GL_PROJECTION);

@@ -601,7 +601,8 @@ namespace GBEditor {
 								// Read, convert, save
 								Md2_cs model = Md2_cs.Load(opDlg.FileName);
 								VertexModel_cs vmodel = Export_cs.ToVertexModel(model);
-								VertexModel_cs.Save(svDlg.FileName, vmodel);
+								if (VertexModel_cs.Save(svDlg.FileName, vmodel) == 0)
+									MessageBox.Show(this, "Error while saving " + svDlg.FileName);
 							}
 							else if (ext == FileExt_cs.SMesh) {
 							}

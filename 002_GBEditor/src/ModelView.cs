@@ -124,9 +124,9 @@ namespace GBEditor
 			trans.y -= modelCenter.y ;
 			trans.z -= modelCenter.z ;
 
-			// The far plane is always 1000 times the near plane. A model with zero depth gives a
-			// near plane of 0.
-			NearZ = modelSize.z / 10.0f ;
+			// The far plane is always 1000 times the near plane. The near plane comes from the
+			// larger of the height and the depth, so a flat model still gets one in front of it.
+			NearZ = System.Math.Max( modelSize.y, modelSize.z ) / 10.0f ;
 			FarZ = NearZ * 1000 ;
 
 			// Size changed is raised so the projection is rebuilt with the new NearZ and FarZ

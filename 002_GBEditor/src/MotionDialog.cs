@@ -280,6 +280,12 @@ namespace GBEditor
 
 		private void btnCancel_Click( object sender, System.EventArgs e ) 
 		{
+			// Close drops the unsaved keys here, because opening the dialog again for the same
+			// model keeps the working copy.
+			for( int i = 0 ; i < localBindings.Length ; i++ )
+				localBindings[ i ].Key = data.KeyBindings[ i ].Key ;
+			lbxMotion.SelectedIndex = -1 ;
+			cbxKeys.SelectedIndex = 0 ;
 			Hide() ;
 		}
 

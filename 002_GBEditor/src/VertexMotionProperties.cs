@@ -235,14 +235,17 @@ namespace GBEditor
 		public void HandleApplyClick(object sender, EventArgs e) {
 			if(vm_cs == null) return;
 
-			// The node is marked modified before parsing, so a Convert failure still leaves it
-			// flagged.
+			// Every field is parsed, in the current culture, before anything changes, so text that
+			// is not a number changes nothing and leaves the node unmodified.
+			float attack, decay, fps;
+			if(!float.TryParse(tbxAttackLen.Text, out attack) || !float.TryParse(tbxDecayLen.Text, out decay) || !float.TryParse(tbxFps.Text, out fps)) {
+				MessageBox.Show(this, "Attack Length, Decay Length and Frame Speed must be numbers.");
+				return;
+			}
 			node.SetModified();
-			// Convert.ToSingle throws FormatException on non-numeric text and uses the current
-			// culture's decimal separator.
-			vm_cs.SetAttackLength(Convert.ToSingle(tbxAttackLen.Text));
-			vm_cs.SetDecayLength(Convert.ToSingle(tbxDecayLen.Text));
-			vm_cs.SetFps(Convert.ToSingle(tbxFps.Text));
+			vm_cs.SetAttackLength(attack);
+			vm_cs.SetDecayLength(decay);
+			vm_cs.SetFps(fps);
 
 			// Index 0 is CYCLE and 1 is OVERLAY, matching the combo box item order.
 			if(this.cbxMotionType.SelectedIndex == 0) vm_cs.SetMotionType(MotionEnum_cs.CYCLE);
@@ -255,6 +258,7 @@ namespace GBEditor
 		public void HandleResetClick(object sender, EventArgs e) {
 			if(vm_cs == null) return;
 
+			node.SetModified();
 			// Reset restores 15 frames per second and cycle type.
 			vm_cs.SetFps(15.0f);
 			vm_cs.SetDefaultLengths();

@@ -1297,9 +1297,8 @@ internal unsafe partial class Module
     public static int jw(gb.time.Server* i, int t, float seconds)
     {
         int result;
-        // The server argument is not read. The test goes through jl(t) exactly as in the global
-        // form.
-        if (jl(t) >= seconds)
+        // Same test as the global form, on timer t of the given server.
+        if (jv(i, t) >= seconds)
         {
             result = 1;
         }

@@ -51,8 +51,16 @@ internal unsafe partial class Module
     /// </summary>
     public static float jl(int t)
     {
-        double now = *((double*)(((byte*)eu) + 16));
-        double start = *((double*)((t * 8) + (((byte*)eu) + 24)));
+        return jv(eu, t);
+    }
+
+    /// <summary>
+    /// The same on a given server.
+    /// </summary>
+    public static float jv(gb.time.Server* i, int t)
+    {
+        double now = *((double*)(((byte*)i) + 16));
+        double start = *((double*)((t * 8) + (((byte*)i) + 24)));
         return (float)(now - start);
     }
 
