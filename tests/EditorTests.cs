@@ -107,6 +107,12 @@ namespace GBEditor.Tests
 				Assert.Equal(new[] { "stand", "run" }, new[] { node.Nodes[0].Text, node.Nodes[1].Text });
 				ed.Open(gv1);
 				Assert.Single(ed.Models.Nodes);
+
+				// A file that is not a model is refused with a message and leaves no node.
+				string bad = Path.Combine(ed.Dir, "bad.gv1");
+				File.WriteAllText(bad, "not a model");
+				Assert.True(ShowsMessage(() => ed.Open(bad)));
+				Assert.Single(ed.Models.Nodes);
 			}
 		}
 

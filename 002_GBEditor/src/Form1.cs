@@ -335,6 +335,12 @@ namespace GBEditor {
 				{
 					string filename = e.Node.Text;
 					uint modelID = gb.cs.graphics.Server_cs.Load(filename);
+					// A file that is not a model loads as ID 0; its node leaves the tree again.
+					if (modelID == 0) {
+						e.Node.Remove();
+						MessageBox.Show(this, "Error while loading " + filename);
+						break;
+					}
 					// The graphics server ID is stored on the node so Close can later Unload the
 					// same model.
 					e.Node.ID = modelID;
@@ -600,9 +606,14 @@ namespace GBEditor {
 							if (ext == FileExt_cs.VModel) {
 								// Read, convert, save
 								Md2_cs model = Md2_cs.Load(opDlg.FileName);
-								VertexModel_cs vmodel = Export_cs.ToVertexModel(model);
-								if (VertexModel_cs.Save(svDlg.FileName, vmodel) == 0)
-									MessageBox.Show(this, "Error while saving " + svDlg.FileName);
+								// A file that is not an MD2 reads as null.
+								if (model == null)
+									MessageBox.Show(this, "Error while reading " + opDlg.FileName);
+								else {
+									VertexModel_cs vmodel = Export_cs.ToVertexModel(model);
+									if (VertexModel_cs.Save(svDlg.FileName, vmodel) == 0)
+										MessageBox.Show(this, "Error while saving " + svDlg.FileName);
+								}
 							}
 							else if (ext == FileExt_cs.SMesh) {
 							}
