@@ -1,9 +1,9 @@
 /*
  * Stand-in for the native gb engine (the graphics server, its models, motions and tracks, and the
  * MD2 import). It is not the engine: it does the plain work the editor's jobs need and draws with
- * immediate-mode OpenGL. The 003_gbcs wrappers load it through DllImport as "gb" (libgb.so).
+ * immediate-mode OpenGL. The gbcs wrappers load it through DllImport as "gb" (libgb.so).
  *
- * The C# side (003_gbcs, gb.graphics.* and gb.math.*) declares the same types: the fields it reads
+ * The C# side (gbcs, gb.graphics.* and gb.math.*) declares the same types: the fields it reads
  * come first here, in the same order and types, and nothing it reads may move.
  */
 #ifndef GB_H
