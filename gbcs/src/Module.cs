@@ -6,19 +6,19 @@ using System.Security;
 internal unsafe partial class Module
 {
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SpecialName, SuppressUnmanagedCodeSecurity]
-    public static extern std.d* kx(std.d* p0, std.d* p1);
+    public static extern std.basic_string* ctor(std.basic_string* p0, std.basic_string* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SpecialName, SuppressUnmanagedCodeSecurity]
-    public static extern exception* ky(exception* p0);
+    public static extern exception* ctor(exception* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void kz(exception* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern void la(std.d* p0);
+    public static extern void la(std.basic_string* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern sbyte* lb(std.d* p0);
+    public static extern sbyte* c_str(std.basic_string* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void delete(void* p0);
@@ -27,7 +27,7 @@ internal unsafe partial class Module
     public static extern void lc(void* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SpecialName, SuppressUnmanagedCodeSecurity]
-    public static extern exception* ky(exception* p0, exception* p1);
+    public static extern exception* ctor(exception* p0, exception* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern gb.math.V3* ld(gb.graphics.Model* p0, gb.math.V3* p1);
@@ -39,7 +39,7 @@ internal unsafe partial class Module
     public static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SpecialName, SuppressUnmanagedCodeSecurity]
-    public static extern std.d* kx(std.d* p0, sbyte* p1);
+    public static extern std.basic_string* ctor(std.basic_string* p0, sbyte* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void* @new(uint p0);
@@ -72,13 +72,13 @@ internal unsafe partial class Module
     public static extern void li();
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern uint lj(std.d* p0);
+    public static extern uint lj(std.basic_string* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void lk(uint p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int ll(std.d* p0);
+    public static extern int ll(std.basic_string* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern gb.graphics.Model* lm(uint p0);
@@ -111,10 +111,10 @@ internal unsafe partial class Module
     public static extern gb.graphics.TrackData* lv(gb.graphics.TrackData* p0, uint p1, int p2, float p3, float p4, float p5, float p6, float p7, float p8, uint p9);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern gb.graphics.VertexModel* lw(std.d* p0, int p1);
+    public static extern gb.graphics.VertexModel* lw(std.basic_string* p0, int p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern int lx(std.d* p0, gb.graphics.VertexModel* p1);
+    public static extern int lx(std.basic_string* p0, gb.graphics.VertexModel* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void ly(gb.graphics.VertexModelState* p0, float p1);
@@ -129,10 +129,10 @@ internal unsafe partial class Module
     public static extern gb.graphics.VertexModel* mb(gb.md2.Md2* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern gb.md2.Md2* mc(std.d* p0);
+    public static extern gb.md2.Md2* mc(std.basic_string* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern std.d* md(std.d* p0, std.d* p1);
+    public static extern std.basic_string* md(std.basic_string* p0, std.basic_string* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void me(gb.time.Server* p0);
@@ -145,10 +145,10 @@ internal unsafe partial class Module
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     [return: MarshalAs (UnmanagedType.U1)]
-    public static extern bool mh(gb.time.Timer* p0);
+    public static extern bool IsRunning(gb.time.Timer* p0);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
-    public static extern gb.time.Timer* mi(gb.time.Timer* p0, gb.time.Timer* p1);
+    public static extern gb.time.Timer* op_Assign(gb.time.Timer* p0, gb.time.Timer* p1);
     
     [MethodImpl (MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern gb.time.Timer* mj(gb.time.Timer* p0, gb.time.Timer* p1, gb.time.Timer* p2);
@@ -173,125 +173,125 @@ internal unsafe partial class Module
     /// returns its target pointer so calls can be chained.
     /// </summary>
     [SpecialName]
-    public static gb.math.V3* ew(gb.math.V3* i, float x, float y, float z)
+    public static gb.math.V3* ctor(gb.math.V3* self, float x, float y, float z)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = x;
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = y;
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = z;
-        return i;
+        return self;
     }
     
     [SpecialName]
-    public static gb.math.V3* ew(gb.math.V3* i, gb.math.V3* v)
+    public static gb.math.V3* ctor(gb.math.V3* self, gb.math.V3* v)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = *((float*)(((byte*)v)));
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = *((float*)(((byte*)v) + 8));
-        return i;
+        return self;
     }
     
-    public static void ex(gb.math.V3* i)
+    public static void Clear(gb.math.V3* self)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = 0f;
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = 0f;
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = 0f;
     }
     
     [SpecialName]
-    public static gb.math.V4* fa(gb.math.V4* i, float x, float y, float z, float w)
+    public static gb.math.V4* ctor(gb.math.V4* self, float x, float y, float z, float w)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = x;
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = y;
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = z;
         
-        float* wField = ((float*)(((byte*)i) + 12));
+        float* wField = ((float*)(((byte*)self) + 12));
         *wField = w;
-        return i;
+        return self;
     }
     
     [SpecialName]
-    public static gb.math.V4* fa(gb.math.V4* i, gb.math.V4* v)
+    public static gb.math.V4* ctor(gb.math.V4* self, gb.math.V4* v)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = *((float*)(((byte*)v)));
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = *((float*)(((byte*)v) + 8));
         
-        float* wField = ((float*)(((byte*)i) + 12));
+        float* wField = ((float*)(((byte*)self) + 12));
         *wField = *((float*)(((byte*)v) + 12));
-        return i;
+        return self;
     }
     
     /// <summary>
     /// Copies x, y and z from a V3 and takes w from the separate argument.
     /// </summary>
     [SpecialName]
-    public static gb.math.V4* fa(gb.math.V4* i, gb.math.V3* v, float w)
+    public static gb.math.V4* ctor(gb.math.V4* self, gb.math.V3* v, float w)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = *((float*)(((byte*)v)));
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = *((float*)(((byte*)v) + 8));
         
-        float* wField = ((float*)(((byte*)i) + 12));
+        float* wField = ((float*)(((byte*)self) + 12));
         *wField = w;
-        return i;
+        return self;
     }
     
     /// <summary>
-    /// Unlike ex, this sets w to 1 rather than 0, so the result is (0, 0, 0, 1).
+    /// Unlike the V3 Clear, this sets w to 1 rather than 0, so the result is (0, 0, 0, 1).
     /// </summary>
-    public static void fb(gb.math.V4* i)
+    public static void Clear(gb.math.V4* self)
     {
-        float* xField = ((float*)(((byte*)i)));
+        float* xField = ((float*)(((byte*)self)));
         *xField = 0f;
         
-        float* yField = ((float*)(((byte*)i) + 4));
+        float* yField = ((float*)(((byte*)self) + 4));
         *yField = 0f;
         
-        float* zField = ((float*)(((byte*)i) + 8));
+        float* zField = ((float*)(((byte*)self) + 8));
         *zField = 0f;
         
-        float* wField = ((float*)(((byte*)i) + 12));
+        float* wField = ((float*)(((byte*)self) + 12));
         *wField = 1f;
     }
     
     [SpecialName]
-    public static gb.math.Mat44* fc(gb.math.Mat44* i, gb.math.Mat44* unnamed0)
+    public static gb.math.Mat44* ctor(gb.math.Mat44* self, gb.math.Mat44* _Right)
     {
         // row starts 8 bytes into the matrix, so the writes at -8, -4, 0 and +4 cover the x, y, z
         // and w floats of each 16-byte row.
-        gb.math.Mat44* row = (gb.math.Mat44*) (((byte*)i) + 8);
+        gb.math.Mat44* row = (gb.math.Mat44*) (((byte*)self) + 8);
         {
-            // Four passes, one per row. Each row is set to (0, 0, 0, 1) before fd runs on the
+            // Four passes, one per row. Each row is set to (0, 0, 0, 1) before op_Assign runs on the
             // matrix and the second argument.
             uint remaining = 4U;
             do
@@ -313,11 +313,11 @@ internal unsafe partial class Module
             }
             while (remaining > 0);
         }
-        fd(i, unnamed0);
-        return i;
+        op_Assign(self, _Right);
+        return self;
     }
     
-    public static gb.math.V3* fe(gb.math.Mat44* m, gb.math.V3* t, int i)
+    public static gb.math.V3* GetRow(gb.math.Mat44* m, gb.math.V3* t, int i)
     {
         // Rows are 16 bytes, so row i starts at i*16; i = 2 gives byte 32. i is not checked, so it
         // must be 0 through 3.
@@ -347,43 +347,43 @@ internal unsafe partial class Module
     }
     
     /// <summary>
-    /// The message text lives in the object starting at byte 12, and lb reads the characters from
+    /// The message text lives in the object starting at byte 12, and c_str reads the characters from
     /// there.
     /// </summary>
-    public static sbyte* fi(std.logic_error* i)
+    public static sbyte* what(std.logic_error* self)
     {
-        return lb((std.d*)(((byte*)i) + 12));
+        return c_str((std.basic_string*)(((byte*)self) + 12));
     }
     
-    public static sbyte* fq(std.runtime_error* i)
+    public static sbyte* what(std.runtime_error* self)
     {
-        return lb((std.d*)(((byte*)i) + 12));
-    }
-    
-    [SpecialName]
-    public static std.b* fy(std.b* i, std.b* unnamed0)
-    {
-        return i;
+        return c_str((std.basic_string*)(((byte*)self) + 12));
     }
     
     [SpecialName]
-    public static std.c* fz(std.c* i, std.c* unnamed0)
+    public static std.b* ctor(std.b* self, std.b* unnamed0)
     {
-        return i;
+        return self;
     }
     
-    public static std.e* ga(std.h* i, std.e* m)
+    [SpecialName]
+    public static std.c* ctor(std.c* self, std.c* unnamed0)
     {
-        int* slot = ((int*)m);
-        *slot = *((int*)(((byte*)i) + 4));
-        return m;
+        return self;
     }
     
-    public static uint gc(std.h* i)
+    public static std.vector_uint.iterator* begin(std.vector_uint* self, std.vector_uint.iterator* result)
+    {
+        int* slot = ((int*)result);
+        *slot = *((int*)(((byte*)self) + 4));
+        return result;
+    }
+    
+    public static uint size(std.vector_uint* self)
     {
         // Element count is (last - first) / 4; first = 1000 and last = 1012 give 3. A null first
         // pointer means the count is 0.
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         int count;
         if (first == 0U)
         {
@@ -391,23 +391,23 @@ internal unsafe partial class Module
         }
         else
         {
-            count = (*((int*)(((byte*)i) + 8)) - (int)first) >> 2;
+            count = (*((int*)(((byte*)self) + 8)) - (int)first) >> 2;
         }
         return (uint)count;
     }
     
-    public static uint gd(std.h* i)
+    public static uint max_size(std.vector_uint* self)
     {
         // Largest element count for 4-byte elements, about 2^32 / 4, so count * 4 cannot overflow
         // a 32-bit size.
         return 1073741823U;
     }
     
-    public static uint ge(std.j* i)
+    public static uint size(std.vector_Motion* self)
     {
-        // Same count rule as gc: a null first pointer gives 0, otherwise the byte distance from
+        // As in the other size, a null first pointer gives 0, otherwise the byte distance from
         // first to last divided by 4.
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         int count;
         if (first == 0U)
         {
@@ -415,30 +415,30 @@ internal unsafe partial class Module
         }
         else
         {
-            count = (*((int*)(((byte*)i) + 8)) - (int)first) >> 2;
+            count = (*((int*)(((byte*)self) + 8)) - (int)first) >> 2;
         }
         return (uint)count;
     }
     
     [SpecialName]
-    public static std.g* gf(std.g* i, std.g* unnamed0)
+    public static std.allocator_uint* ctor(std.allocator_uint* self, std.allocator_uint* unnamed0)
     {
-        return i;
+        return self;
     }
     
-    public static uint* gg(std.g* i, uint _Count, void* unnamed1)
+    public static uint* allocate(std.allocator_uint* self, uint _Count, void* unnamed1)
     {
         // Shifting left by 2 gives the size in bytes for 4-byte elements. The count is not
         // checked, so a count above 1073741823 would wrap.
         return (uint*)@new(_Count << 2);
     }
     
-    public static void gh(std.g* i, uint* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_uint* self, uint* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static uint gi(std.g* i)
+    public static uint max_size(std.allocator_uint* self)
     {
         return 1073741823U;
     }
@@ -448,15 +448,15 @@ internal unsafe partial class Module
     /// 12, and all three are zeroed first so the object is valid on every return path.
     /// </summary>
     [return: MarshalAs (UnmanagedType.U1)]
-    public static bool gk(std.h* i, uint _Capacity)
+    public static bool _Buy(std.vector_uint* self, uint _Capacity)
     {
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
         // A capacity of 0 returns false and leaves the buffer empty with all pointers zero.
         if (_Capacity == 0U)
@@ -465,11 +465,11 @@ internal unsafe partial class Module
         }
         else
         {
-            // 1073741823 is the largest count of 4-byte elements gd reports. Above it, gn is
+            // 1073741823 is the largest count of 4-byte elements max_size reports. Above it, _Xlen is
             // called instead of allocating, and the function still returns true.
             if (1073741823U < _Capacity)
             {
-                gn(i);
+                _Xlen(self);
             }
             else
             {
@@ -482,118 +482,118 @@ internal unsafe partial class Module
                     // process.
                     buffer = (int)@new(size);
                 }
-                int* newFirst = ((int*)(((byte*)i) + 4));
+                int* newFirst = ((int*)(((byte*)self) + 4));
                 *newFirst = buffer;
                 
-                int* newLast = ((int*)(((byte*)i) + 8));
+                int* newLast = ((int*)(((byte*)self) + 8));
                 *newLast = buffer;
                 
-                int* newEnd = ((int*)(((byte*)i) + 12));
+                int* newEnd = ((int*)(((byte*)self) + 12));
                 *newEnd = (int)((_Capacity * 4) + buffer);
             }
             return true;
         }
     }
     
-    public static void gl(std.h* i, uint* _First, uint* _Last)
+    public static void _Destroy(std.vector_uint* self, uint* _First, uint* _Last)
     {
     }
     
-    public static void gm(std.h* i)
+    public static void _Tidy(std.vector_uint* self)
     {
         // The buffer is freed only when first is non-null. The three pointers are zeroed
         // afterwards either way, so a second call does nothing.
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 delete((void*)first);
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
     [SpecialName]
-    public static std.l* go(std.l* i, std.g* _Al)
+    public static std.l* ctor(std.l* self, std.allocator_uint* _Al)
     {
-        return i;
+        return self;
     }
     
     [SpecialName]
-    public static std.f* gp(std.f* i, std.f* _Iter)
+    public static std.f* ctor(std.f* self, std.f* _Iter)
     {
-        int* slot = ((int*)i);
+        int* slot = ((int*)self);
         *slot = *((int*)_Iter);
-        return i;
+        return self;
     }
     
-    public static uint* gq(std.f* i)
+    public static uint* gq(std.f* self)
     {
-        return (uint*)*((int*)i);
+        return (uint*)*((int*)self);
     }
     
     [SpecialName]
-    public static std.e* gr(std.e* i, uint* _Ptr)
+    public static std.vector_uint.iterator* ctor(std.vector_uint.iterator* self, uint* _Ptr)
     {
-        int* slot = ((int*)i);
+        int* slot = ((int*)self);
         *slot = (int)_Ptr;
-        return i;
+        return self;
     }
     
-    public static std.e* gs(std.h* i, std.e* m)
+    public static std.vector_uint.iterator* end(std.vector_uint* self, std.vector_uint.iterator* result)
     {
-        int* slot = ((int*)m);
-        *slot = *((int*)(((byte*)i) + 8));
-        return m;
+        int* slot = ((int*)result);
+        *slot = *((int*)(((byte*)self) + 8));
+        return result;
     }
     
-    public static uint* gt(uint _Count, uint* unnamed1)
+    public static uint* _Allocate(uint _Count, uint* unnamed1)
     {
         return (uint*)@new(_Count << 2);
     }
     
-    public static uint* gu(std.h* i, std.e _First, std.e _Last, uint* _Ptr)
+    public static uint* _Ucopy(std.vector_uint* self, std.vector_uint.iterator _First, std.vector_uint.iterator _Last, uint* _Ptr)
     {
-        return gw(_First, _Last, _Ptr, (std.g*) i);
+        return _Uninitialized_copy(_First, _Last, _Ptr, (std.allocator_uint*) self);
     }
     
-    public static void gv(uint* _First, uint* _Last, std.g* _Al)
+    public static void _Destroy_range(uint* _First, uint* _Last, std.allocator_uint* _Al)
     {
     }
     
-    public static uint* gw(std.e _First, std.e _Last, uint* _Dest, std.g* _Al)
+    public static uint* _Uninitialized_copy(std.vector_uint.iterator _First, std.vector_uint.iterator _Last, uint* _Dest, std.allocator_uint* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        return he(_First, _Last, _Dest, _Al, tagCopy);
+        return _Uninit_copy(_First, _Last, _Dest, _Al, tagCopy);
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(std.e* unnamed0, uint** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.vector_uint.iterator* unnamed0, uint** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(uint** unnamed0, uint** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(uint** unnamed0, uint** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
     }
     
-    public static void gv(uint* _First, uint* _Last, std.g* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
+    public static void _Destroy_range(uint* _First, uint* _Last, std.allocator_uint* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
     }
     
     /// <summary>
     /// A null target skips the copy, so a failed allocation does not lead to a write.
     /// </summary>
-    public static void gy(std.g* i, uint* _Ptr, uint* _Val)
+    public static void construct(std.allocator_uint* self, uint* _Ptr, uint* _Val)
     {
         if (_Ptr != null)
         {
@@ -602,34 +602,34 @@ internal unsafe partial class Module
         }
     }
     
-    public static void gz(std.g* i, uint* _Ptr)
+    public static void destroy(std.allocator_uint* self, uint* _Ptr)
     {
     }
     
     [SpecialName]
-    public static uint* ha(std.e* i)
+    public static uint* op_PointerDereference(std.vector_uint.iterator* self)
     {
-        return (uint*)*((int*)i);
+        return (uint*)*((int*)self);
     }
     
-    public static std.e* hb(std.e* i)
+    public static std.vector_uint.iterator* op_Increment(std.vector_uint.iterator* self)
     {
-        int* slot = ((int*)i);
-        *slot = *((int*)i) + 4;
-        return i;
-    }
-    
-    [return: MarshalAs (UnmanagedType.U1)]
-    public static bool hc(std.e* i, std.e* _Right)
-    {
-        return *((int*)i) == *((int*)_Right);
+        int* slot = ((int*)self);
+        *slot = *((int*)self) + 4;
+        return self;
     }
     
     [return: MarshalAs (UnmanagedType.U1)]
-    public static bool hd(std.e* i, std.e* _Right)
+    public static bool op_Equality(std.vector_uint.iterator* self, std.vector_uint.iterator* _Right)
+    {
+        return *((int*)self) == *((int*)_Right);
+    }
+    
+    [return: MarshalAs (UnmanagedType.U1)]
+    public static bool op_Inequality(std.vector_uint.iterator* self, std.vector_uint.iterator* _Right)
     {
         int result;
-        if (*((int*)i) == *((int*)_Right))
+        if (*((int*)self) == *((int*)_Right))
         {
             result = 0;
         }
@@ -640,7 +640,7 @@ internal unsafe partial class Module
         return result != 0;
     }
     
-    public static void hf(uint* _Ptr, uint* _Val)
+    public static void _Construct(uint* _Ptr, uint* _Val)
     {
         if (_Ptr != null)
         {
@@ -649,91 +649,91 @@ internal unsafe partial class Module
         }
     }
     
-    public static void hg(uint* _Ptr)
+    public static void _Destroy(uint* _Ptr)
     {
     }
     
-    public static gb.graphics.Motion** hm(std.j* i, uint _Off)
+    public static gb.graphics.Motion** op_Subscript(std.vector_Motion* self, uint _Off)
     {
         // Element address is first + off*4; off = 5 gives first + 20. No bounds check is done.
-        return (gb.graphics.Motion**) ((int)(_Off * 4) + *((int*)(((byte*)i) + 4)));
+        return (gb.graphics.Motion**) ((int)(_Off * 4) + *((int*)(((byte*)self) + 4)));
     }
     
-    public static std.q* hn(std.j* i, std.q* m)
+    public static std.vector_Motion.iterator* begin(std.vector_Motion* self, std.vector_Motion.iterator* result)
     {
-        int* slot = ((int*)m);
-        *slot = *((int*)(((byte*)i) + 4));
-        return m;
+        int* slot = ((int*)result);
+        *slot = *((int*)(((byte*)self) + 4));
+        return result;
     }
     
     [SpecialName]
-    public static gb.graphics.Motion** ho(std.q* i)
+    public static gb.graphics.Motion** op_PointerDereference(std.vector_Motion.iterator* self)
     {
-        return (gb.graphics.Motion**)*((int*)i);
+        return (gb.graphics.Motion**)*((int*)self);
     }
     
     /// <summary>
     /// Moves the iterator by whole 4-byte elements, so off = -1 steps back one element.
     /// </summary>
-    public static std.q* hp(std.q* i, std.q* m, int _Off)
+    public static std.vector_Motion.iterator* op_Addition(std.vector_Motion.iterator* self, std.vector_Motion.iterator* result, int _Off)
     {
-        int* slot = ((int*)m);
-        *slot = (_Off * 4) + *((int*)i);
-        return m;
+        int* slot = ((int*)result);
+        *slot = (_Off * 4) + *((int*)self);
+        return result;
     }
     
     [SpecialName]
-    public static std.q* hq(std.q* i, gb.graphics.Motion** _Ptr)
+    public static std.vector_Motion.iterator* ctor(std.vector_Motion.iterator* self, gb.graphics.Motion** _Ptr)
     {
-        int* slot = ((int*)i);
+        int* slot = ((int*)self);
         *slot = (int)_Ptr;
-        return i;
+        return self;
     }
     
-    public static float hs(gb.graphics.VertexModelState* i)
+    public static float hs(gb.graphics.VertexModelState* self)
     {
         // Reads the float stored at byte 104 of the model state.
-        return *((float*)(((byte*)i) + 104));
+        return *((float*)(((byte*)self) + 104));
     }
     
     /// <summary>
     /// Low bit 1 of the flag means the object's own memory is freed after cleanup, and is not freed
     /// without it. The returned pointer must not be used once that memory has been freed.
     /// </summary>
-    public static void* hv(gb.md2.Md2* i, uint unnamed0)
+    public static void* __delDtor(gb.md2.Md2* self, uint flags)
     {
-        hw(i);
+        dtor(self);
         {
-            if ((unnamed0 & 1U) != 0)
+            if ((flags & 1U) != 0)
             {
-                delete((void*)i);
+                delete((void*)self);
             }
         }
-        return (void*)i;
+        return (void*)self;
     }
     
     /// <summary>
     /// The frames are destroyed one by one, each freeing its own vertex buffer, before the array
     /// itself is freed. The pointers are then zeroed so a repeat call does not free twice.
     /// </summary>
-    public static void hx(std.r* i)
+    public static void dtor(std.vector_Frame* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                gv((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)i) + 8)), (std.u*) i, tagCopy);
-                delete((void*)*((int*)(((byte*)i) + 4)));
+                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tagCopy);
+                delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
@@ -741,104 +741,104 @@ internal unsafe partial class Module
     /// Same order as for frames: each 20-byte command releases its vertex buffer first, then the
     /// array is freed and the pointers are cleared.
     /// </summary>
-    public static void hy(std.s* i)
+    public static void dtor(std.vector_GLCommand* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                gv((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)i) + 8)), (std.aa*) i, tagCopy);
-                delete((void*)*((int*)(((byte*)i) + 4)));
+                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tagCopy);
+                delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void hz(std.r* i)
+    public static void _Tidy(std.vector_Frame* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                gv((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)i) + 8)), (std.u*) i, tagCopy);
-                delete((void*)*((int*)(((byte*)i) + 4)));
+                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tagCopy);
+                delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void ia(std.s* i)
+    public static void _Tidy(std.vector_GLCommand* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                gv((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)i) + 8)), (std.aa*) i, tagCopy);
-                delete((void*)*((int*)(((byte*)i) + 4)));
+                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tagCopy);
+                delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void ib(std.r* i, gb.md2.Frame* _First, gb.md2.Frame* _Last)
+    public static void _Destroy(std.vector_Frame* self, gb.md2.Frame* _First, gb.md2.Frame* _Last)
     {
         std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        gv(_First, _Last, (std.u*) i, tagCopy);
+        _Destroy_range(_First, _Last, (std.allocator_Frame*) self, tagCopy);
     }
     
-    public static void ic(std.u* i, gb.md2.Frame* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_Frame* self, gb.md2.Frame* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static void ie(std.s* i, gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last)
+    public static void _Destroy(std.vector_GLCommand* self, gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last)
     {
         std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        gv(_First, _Last, (std.aa*) i, tagCopy);
+        _Destroy_range(_First, _Last, (std.allocator_GLCommand*) self, tagCopy);
     }
     
-    public static void ig(std.aa* i, gb.md2.GLCommand* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_GLCommand* self, gb.md2.GLCommand* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static void gv(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.u* _Al)
+    public static void _Destroy_range(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.allocator_Frame* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        gv(_First, _Last, _Al, tagCopy);
+        _Destroy_range(_First, _Last, _Al, tagCopy);
     }
     
-    public static void gv(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.aa* _Al)
+    public static void _Destroy_range(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.allocator_GLCommand* _Al)
     {
         std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        gv(_First, _Last, _Al, tagCopy);
+        _Destroy_range(_First, _Last, _Al, tagCopy);
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(gb.md2.Frame** unnamed0, gb.md2.Frame** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(gb.md2.Frame** unnamed0, gb.md2.Frame** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
@@ -848,14 +848,14 @@ internal unsafe partial class Module
     /// Frames are 32 bytes apart. The loop runs only while first differs from last, so an empty
     /// range does nothing; last must be reachable from first in 32-byte steps.
     /// </summary>
-    public static void gv(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.u* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
+    public static void _Destroy_range(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.allocator_Frame* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
         if ((IntPtr)_First != (IntPtr)_Last)
         {
             do
             {
                 {
-                    il(_First);
+                    dtor(_First);
                     _First = (gb.md2.Frame*) (((byte*)_First) + 32);
                 }
             }
@@ -863,7 +863,7 @@ internal unsafe partial class Module
         }
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(gb.md2.GLCommand** unnamed0, gb.md2.GLCommand** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(gb.md2.GLCommand** unnamed0, gb.md2.GLCommand** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
@@ -873,14 +873,14 @@ internal unsafe partial class Module
     /// Commands are 20 bytes apart; the same empty-range rule and step alignment apply as for
     /// frames.
     /// </summary>
-    public static void gv(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.aa* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
+    public static void _Destroy_range(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.allocator_GLCommand* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
         if ((IntPtr)_First != (IntPtr)_Last)
         {
             do
             {
                 {
-                    im(_First);
+                    dtor(_First);
                     _First = (gb.md2.GLCommand*) (((byte*)_First) + 20);
                 }
             }
@@ -888,61 +888,61 @@ internal unsafe partial class Module
         }
     }
     
-    public static void ih(std.u* i, gb.md2.Frame* _Ptr)
+    public static void destroy(std.allocator_Frame* self, gb.md2.Frame* _Ptr)
     {
-        il(_Ptr);
+        dtor(_Ptr);
     }
     
-    public static void ii(std.aa* i, gb.md2.GLCommand* _Ptr)
+    public static void destroy(std.allocator_GLCommand* self, gb.md2.GLCommand* _Ptr)
     {
-        im(_Ptr);
+        dtor(_Ptr);
     }
     
-    public static void hg(gb.md2.Frame* _Ptr)
+    public static void _Destroy(gb.md2.Frame* _Ptr)
     {
-        il(_Ptr);
+        dtor(_Ptr);
     }
     
-    public static void hg(gb.md2.GLCommand* _Ptr)
+    public static void _Destroy(gb.md2.GLCommand* _Ptr)
     {
-        im(_Ptr);
+        dtor(_Ptr);
     }
     
     /// <summary>
     /// Frees the frame's vertices; the frame memory itself is freed only when bit 1 of the flag is
     /// set.
     /// </summary>
-    public static void* ij(gb.md2.Frame* i, uint unnamed0)
+    public static void* __delDtor(gb.md2.Frame* self, uint flags)
     {
-        il(i);
+        dtor(self);
         {
-            if ((unnamed0 & 1U) != 0)
+            if ((flags & 1U) != 0)
             {
-                delete((void*)i);
+                delete((void*)self);
             }
         }
-        return (void*)i;
+        return (void*)self;
     }
     
-    public static void* ik(gb.md2.GLCommand* i, uint unnamed0)
+    public static void* __delDtor(gb.md2.GLCommand* self, uint flags)
     {
-        im(i);
+        dtor(self);
         {
-            if ((unnamed0 & 1U) != 0)
+            if ((flags & 1U) != 0)
             {
-                delete((void*)i);
+                delete((void*)self);
             }
         }
-        return (void*)i;
+        return (void*)self;
     }
     
     /// <summary>
     /// A frame holds its vertex buffer at byte 16, and that buffer has its first, last and end
     /// pointers at +4, +8 and +12 like the other buffers here.
     /// </summary>
-    public static void il(gb.md2.Frame* i)
+    public static void dtor(gb.md2.Frame* self)
     {
-        gb.md2.Frame* vertices = (gb.md2.Frame*) (((byte*)i) + 16);
+        gb.md2.Frame* vertices = (gb.md2.Frame*) (((byte*)self) + 16);
         {
             uint first = (uint)*((int*)(((byte*)vertices) + 4));
             {
@@ -966,9 +966,9 @@ internal unsafe partial class Module
     /// A command holds its vertex buffer at byte 4; releasing it follows the same free-then-zero
     /// order.
     /// </summary>
-    public static void im(gb.md2.GLCommand* i)
+    public static void dtor(gb.md2.GLCommand* self)
     {
-        gb.md2.GLCommand* vertices = (gb.md2.GLCommand*) (((byte*)i) + 4);
+        gb.md2.GLCommand* vertices = (gb.md2.GLCommand*) (((byte*)self) + 4);
         {
             uint first = (uint)*((int*)(((byte*)vertices) + 4));
             {
@@ -988,141 +988,141 @@ internal unsafe partial class Module
         *endSlot = 0;
     }
     
-    public static void ip(std.ab* i)
+    public static void dtor(std.vector_TriVert* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 delete((void*)first);
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void iq(std.ac* i)
+    public static void dtor(std.vector_CommandVert* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 delete((void*)first);
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void ir(std.ab* i)
+    public static void _Tidy(std.vector_TriVert* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 delete((void*)first);
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void it(std.ac* i)
+    public static void _Tidy(std.vector_CommandVert* self)
     {
-        uint first = (uint)*((int*)(((byte*)i) + 4));
+        uint first = (uint)*((int*)(((byte*)self) + 4));
         {
             if (first != 0U)
             {
                 delete((void*)first);
             }
         }
-        int* firstSlot = ((int*)(((byte*)i) + 4));
+        int* firstSlot = ((int*)(((byte*)self) + 4));
         *firstSlot = 0;
         
-        int* lastSlot = ((int*)(((byte*)i) + 8));
+        int* lastSlot = ((int*)(((byte*)self) + 8));
         *lastSlot = 0;
         
-        int* endSlot = ((int*)(((byte*)i) + 12));
+        int* endSlot = ((int*)(((byte*)self) + 12));
         *endSlot = 0;
     }
     
-    public static void iu(std.ab* i, gb.md2.TriVert* _First, gb.md2.TriVert* _Last)
+    public static void _Destroy(std.vector_TriVert* self, gb.md2.TriVert* _First, gb.md2.TriVert* _Last)
     {
     }
     
-    public static void iv(std.ad* i, gb.md2.TriVert* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_TriVert* self, gb.md2.TriVert* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static void iw(std.ac* i, gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last)
+    public static void _Destroy(std.vector_CommandVert* self, gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last)
     {
     }
     
-    public static void ix(std.ae* i, gb.md2.CommandVert* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_CommandVert* self, gb.md2.CommandVert* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static void gv(gb.md2.TriVert* _First, gb.md2.TriVert* _Last, std.ad* _Al)
+    public static void _Destroy_range(gb.md2.TriVert* _First, gb.md2.TriVert* _Last, std.allocator_TriVert* _Al)
     {
     }
     
-    public static void gv(gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last, std.ae* _Al)
+    public static void _Destroy_range(gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last, std.allocator_CommandVert* _Al)
     {
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(gb.md2.TriVert** unnamed0, gb.md2.TriVert** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(gb.md2.TriVert** unnamed0, gb.md2.TriVert** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
     }
     
-    public static void gv(gb.md2.TriVert* _First, gb.md2.TriVert* _Last, std.ad* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
+    public static void _Destroy_range(gb.md2.TriVert* _First, gb.md2.TriVert* _Last, std.allocator_TriVert* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
     }
     
-    public static std._Nonscalar_ptr_iterator_tag gx(gb.md2.CommandVert** unnamed0, gb.md2.CommandVert** unnamed1)
+    public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(gb.md2.CommandVert** unnamed0, gb.md2.CommandVert** unnamed1)
     {
         std._Nonscalar_ptr_iterator_tag tag;
         return tag;
     }
     
-    public static void gv(gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last, std.ae* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
+    public static void _Destroy_range(gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last, std.allocator_CommandVert* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
     }
     
-    public static void iy(std.ad* i, gb.md2.TriVert* _Ptr)
+    public static void destroy(std.allocator_TriVert* self, gb.md2.TriVert* _Ptr)
     {
     }
     
-    public static void iz(std.ae* i, gb.md2.CommandVert* _Ptr)
+    public static void destroy(std.allocator_CommandVert* self, gb.md2.CommandVert* _Ptr)
     {
     }
     
-    public static void hg(gb.md2.TriVert* _Ptr)
+    public static void _Destroy(gb.md2.TriVert* _Ptr)
     {
     }
     
-    public static void hg(gb.md2.CommandVert* _Ptr)
+    public static void _Destroy(gb.md2.CommandVert* _Ptr)
     {
     }
     
@@ -1132,47 +1132,47 @@ internal unsafe partial class Module
     
     public static void ja()
     {
-        me(eu);
+        me(timeServer);
     }
     
-    public static int jb()
+    public static int IsPaused()
     {
-        // Reads the same int at byte 840 that decides whether jk and ju may reset timers.
-        return *((int*)(((byte*)eu) + 840));
+        // Reads the same int at byte 840 that decides whether ResetTimer may reset timers.
+        return *((int*)(((byte*)timeServer) + 840));
     }
     
     public static void jc()
     {
-        mf(eu);
+        mf(timeServer);
     }
     
     public static void jd()
     {
-        mg(eu);
+        mg(timeServer);
     }
     
     public static float je()
     {
         // The server keeps a float at byte 0 and another at byte 4; je and jf return them.
-        return *((float*)eu);
+        return *((float*)timeServer);
     }
     
     public static float jf()
     {
-        return *((float*)(((byte*)eu) + 4));
+        return *((float*)(((byte*)timeServer) + 4));
     }
     
-    public static int jg()
+    public static int NumTimers()
     {
         // Returns the int stored at byte 832 of the shared server.
-        return *((int*)(((byte*)eu) + 832));
+        return *((int*)(((byte*)timeServer) + 832));
     }
     
     /// <summary>
     /// Returns 1 or 0 as an int, not a bool, so the result can cross the native boundary as a plain
     /// integer.
     /// </summary>
-    public static int jh(int t)
+    public static int IsTimer(int t)
     {
         int result;
         if (t >= 0)
@@ -1182,7 +1182,7 @@ internal unsafe partial class Module
                 // Timer slots start at byte 24 of the server and are 8 bytes each, so slot t is at
                 // 24 + t*8; for example t = 3 lands at byte 48. Only indices 0 through 99 are
                 // read, and any other value reports 0 rather than touching memory.
-                if (mh((gb.time.Timer*) ((t * 8) + (((byte*)eu) + 24))))
+                if (IsRunning((gb.time.Timer*) ((t * 8) + (((byte*)timeServer) + 24))))
                 {
                     result = 1;
                 }
@@ -1203,12 +1203,12 @@ internal unsafe partial class Module
         return result;
     }
     
-    public static int ji()
+    public static int StartTimer()
     {
-        return js(eu);
+        return StartTimer(timeServer);
     }
     
-    public static void jk(int t)
+    public static void ResetTimer(int t)
     {
         // An index of -1 is skipped without any change. Other indices are not range-checked here,
         // so the caller must pass 0 through 99.
@@ -1216,21 +1216,21 @@ internal unsafe partial class Module
         {
             // The timer is only reset while the int at byte 840 is zero; when that flag is set,
             // the call does nothing.
-            if (*((int*)(((byte*)eu) + 840)) == 0)
+            if (*((int*)(((byte*)timeServer) + 840)) == 0)
             {
                 // Copies the timer at byte 16 of the server into slot t, which restarts that slot
                 // from the server's current timer.
-                mi((gb.time.Timer*) ((t * 8) + (((byte*)eu) + 24)), (gb.time.Timer*) (((byte*)eu) + 16));
+                op_Assign((gb.time.Timer*) ((t * 8) + (((byte*)timeServer) + 24)), (gb.time.Timer*) (((byte*)timeServer) + 16));
             }
         }
     }
     
-    public static int jm(int t, float seconds)
+    public static int ExpiredTimer(int t, float seconds)
     {
         int result;
-        // Returns 1 once the value from jl for this timer has reached the given seconds. Equality
+        // Returns 1 once SecondsSince for this timer has reached the given seconds. Equality
         // counts as reached, so a threshold of 0 is met at once.
-        if (jl(t) >= seconds)
+        if (SecondsSince(t) >= seconds)
         {
             result = 1;
         }
@@ -1242,29 +1242,29 @@ internal unsafe partial class Module
     }
     
     /// <summary>
-    /// Same read as jb, but on a given server rather than the shared one.
+    /// Same read as IsPaused(), but on a given server rather than the shared one.
     /// </summary>
-    public static int jn(gb.time.Server* i)
+    public static int IsPaused(gb.time.Server* self)
     {
-        return *((int*)(((byte*)i) + 840));
+        return *((int*)(((byte*)self) + 840));
     }
     
-    public static float jo(gb.time.Server* i)
+    public static float jo(gb.time.Server* self)
     {
-        return *((float*)i);
+        return *((float*)self);
     }
     
-    public static float jp(gb.time.Server* i)
+    public static float jp(gb.time.Server* self)
     {
-        return *((float*)(((byte*)i) + 4));
+        return *((float*)(((byte*)self) + 4));
     }
     
-    public static int jq(gb.time.Server* i)
+    public static int NumTimers(gb.time.Server* self)
     {
-        return *((int*)(((byte*)i) + 832));
+        return *((int*)(((byte*)self) + 832));
     }
     
-    public static int jr(gb.time.Server* i, int t)
+    public static int IsTimer(gb.time.Server* self, int t)
     {
         if (t >= 0)
         {
@@ -1272,7 +1272,7 @@ internal unsafe partial class Module
             {
                 // Same slot layout as the global form: byte 24 plus 8 bytes per index, limited to
                 // 0 through 99; out-of-range indices fall through to 0.
-                if (mh((gb.time.Timer*) ((t * 8) + (((byte*)i) + 24))))
+                if (IsRunning((gb.time.Timer*) ((t * 8) + (((byte*)self) + 24))))
                 {
                     return 1;
                 }
@@ -1281,24 +1281,24 @@ internal unsafe partial class Module
         return 0;
     }
     
-    public static void ju(gb.time.Server* i, int t)
+    public static void ResetTimer(gb.time.Server* self, int t)
     {
         if (t != -1)
         {
             // Same rule as the global form: -1 is ignored, and the reset happens only while the
             // int at byte 840 is zero.
-            if (*((int*)(((byte*)i) + 840)) == 0)
+            if (*((int*)(((byte*)self) + 840)) == 0)
             {
-                mi((gb.time.Timer*) ((t * 8) + (((byte*)i) + 24)), (gb.time.Timer*) (((byte*)i) + 16));
+                op_Assign((gb.time.Timer*) ((t * 8) + (((byte*)self) + 24)), (gb.time.Timer*) (((byte*)self) + 16));
             }
         }
     }
     
-    public static int jw(gb.time.Server* i, int t, float seconds)
+    public static int ExpiredTimer(gb.time.Server* self, int t, float seconds)
     {
         int result;
         // Same test as the global form, on timer t of the given server.
-        if (jv(i, t) >= seconds)
+        if (SecondsSince(self, t) >= seconds)
         {
             result = 1;
         }
@@ -1309,69 +1309,69 @@ internal unsafe partial class Module
         return result;
     }
     
-    public static uint jx(std.af* i)
+    public static uint size(std.list_int* self)
     {
-        return (uint)*((int*)(((byte*)i) + 8));
+        return (uint)*((int*)(((byte*)self) + 8));
     }
     
     [return: MarshalAs (UnmanagedType.U1)]
-    public static bool jy(std.af* i)
+    public static bool empty(std.list_int* self)
     {
         // The list is empty when the size at byte 8 is zero.
-        return *((int*)(((byte*)i) + 8)) == 0;
+        return *((int*)(((byte*)self) + 8)) == 0;
     }
     
-    public static std.af.iterator* kc(std.af* i, std.af.iterator* m)
+    public static std.list_int.iterator* begin(std.list_int* self, std.list_int.iterator* result)
     {
-        int* slot = ((int*)m);
-        *slot = *((int*)(((byte*)i) + 4));
-        return m;
+        int* slot = ((int*)result);
+        *slot = *((int*)(((byte*)self) + 4));
+        return result;
     }
     
-    public static int* kf(std.af.iterator* i)
+    public static int* op_PointerDereference(std.list_int.iterator* self)
     {
         // The list node's value sits at byte 8, after the next and prev links at 0 and 4.
-        return (int*) (*((int*)i) + 8);
+        return (int*) (*((int*)self) + 8);
     }
     
-    public static std.ag._Node** kh(std.ag._Node* _Pnode)
+    public static std._List_nod_int._Node** _Nextnode(std._List_nod_int._Node* _Pnode)
     {
-        return (std.ag._Node**)_Pnode;
+        return (std._List_nod_int._Node**)_Pnode;
     }
     
-    public static std.ag._Node** ki(std.ag._Node* _Pnode)
+    public static std._List_nod_int._Node** _Prevnode(std._List_nod_int._Node* _Pnode)
     {
-        return (std.ag._Node**) (((byte*)_Pnode) + 4);
+        return (std._List_nod_int._Node**) (((byte*)_Pnode) + 4);
     }
     
-    public static int* kj(std.ag._Node* _Pnode)
+    public static int* _Myval(std._List_nod_int._Node* _Pnode)
     {
         return (int*) (((byte*)_Pnode) + 8);
     }
     
-    public static void km(std.ai* i, std.ag._Node* _Ptr, uint unnamed1)
+    public static void deallocate(std.allocator_Node* self, std._List_nod_int._Node* _Ptr, uint unnamed1)
     {
         delete((void*)_Ptr);
     }
     
-    public static void kn(std.ai* i, std.ag._Node* _Ptr)
+    public static void destroy(std.allocator_Node* self, std._List_nod_int._Node* _Ptr)
     {
     }
     
-    public static std.ag._Node* ko(std.af.const_iterator* i)
+    public static std._List_nod_int._Node* _Mynode(std.list_int.const_iterator* self)
     {
-        return (std.ag._Node*)*((int*)i);
+        return (std._List_nod_int._Node*)*((int*)self);
     }
     
     [SpecialName]
-    public static std.af.iterator* kp(std.af.iterator* i, std.ag._Node* _Pnode)
+    public static std.list_int.iterator* ctor(std.list_int.iterator* self, std._List_nod_int._Node* _Pnode)
     {
-        int* slot = ((int*)i);
+        int* slot = ((int*)self);
         *slot = (int)_Pnode;
-        return i;
+        return self;
     }
     
-    public static uint kr(std.af* i)
+    public static uint max_size(std.list_int* self)
     {
         return 1073741823U;
     }
@@ -1380,46 +1380,46 @@ internal unsafe partial class Module
     /// Each list node takes 12 bytes: next, prev and a 4-byte value; a count of 3 asks for 36
     /// bytes.
     /// </summary>
-    public static std.ag._Node* ks(std.ai* i, uint _Count, void* unnamed1)
+    public static std._List_nod_int._Node* allocate(std.allocator_Node* self, uint _Count, void* unnamed1)
     {
-        return (std.ag._Node*)@new(_Count * 12);
+        return (std._List_nod_int._Node*)@new(_Count * 12);
     }
     
     [SpecialName]
-    public static std.ag._Node* kt(std.ag._Node* i, std.ag._Node* _Nextarg, std.ag._Node* _Prevarg, int* _Myvalarg)
+    public static std._List_nod_int._Node* ctor(std._List_nod_int._Node* self, std._List_nod_int._Node* _Nextarg, std._List_nod_int._Node* _Prevarg, int* _Myvalarg)
     {
         // Fills next, prev and the copied value in node order. The target memory is written
         // without being cleared first.
-        std.ag._Node** nextSlot = (std.ag._Node**)(int) i;
+        std._List_nod_int._Node** nextSlot = (std._List_nod_int._Node**)(int) self;
         *nextSlot = _Nextarg;
         
-        std.ag._Node** prevSlot = (std.ag._Node**) (((byte*)i) + 4);
+        std._List_nod_int._Node** prevSlot = (std._List_nod_int._Node**) (((byte*)self) + 4);
         *prevSlot = _Prevarg;
         
-        int* valueSlot = ((int*) (((byte*)i) + 8));
+        int* valueSlot = ((int*) (((byte*)self) + 8));
         *valueSlot = *((int*)_Myvalarg);
-        return i;
+        return self;
     }
     
     [SpecialName]
-    public static std.af.const_iterator* ku(std.af.const_iterator* i, std.ag._Node* _Pnode)
+    public static std.list_int.const_iterator* ctor(std.list_int.const_iterator* self, std._List_nod_int._Node* _Pnode)
     {
-        int* slot = ((int*)i);
+        int* slot = ((int*)self);
         *slot = (int)_Pnode;
-        return i;
+        return self;
     }
     
-    public static uint kv(std.aj* i)
+    public static uint max_size(std.aj* self)
     {
         return 1073741823U;
     }
     
-    public static void hg(std.ag._Node* _Ptr)
+    public static void _Destroy(std._List_nod_int._Node* _Ptr)
     {
     }
     
-    public static std.ag._Node* gt(uint _Count, std.ag._Node* unnamed1)
+    public static std._List_nod_int._Node* _Allocate(uint _Count, std._List_nod_int._Node* unnamed1)
     {
-        return (std.ag._Node*)@new(_Count * 12);
+        return (std._List_nod_int._Node*)@new(_Count * 12);
     }
 }

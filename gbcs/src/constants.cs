@@ -27,14 +27,4 @@ namespace gb
 	{
 		public const float MATH_INFINITY = float.PositiveInfinity;
 	}
-
-	/// <summary>
-	/// Reads a native string (std.d).
-	/// </summary>
-	public class d
-	{
-		unsafe public static sbyte* data(std.d* s) {
-			return s->p;
-		}
-	}
 }

@@ -4,7 +4,7 @@
 
 namespace gb.graphics
 {
-	public struct Model { public int ID; public std.d Name; }
+	public struct Model { public int ID; public std.basic_string Name; }
 	public struct VertexModel { }
 	public struct ModelState { public int ID; }
 	public unsafe struct VertexModelState { public ModelState Base; public float fps; public VertexModel* pModel; }
@@ -14,7 +14,7 @@ namespace gb.graphics
 		public float attackLength;
 		public float decayLength;
 		public float rampFactor;
-		public std.d name;
+		public std.basic_string name;
 		public int ID;
 	}
 	public struct VertexMotion { }
@@ -58,32 +58,37 @@ namespace std
 	/// <summary>
 	/// A native string: its characters.
 	/// </summary>
-	public unsafe struct d { public sbyte* p; }
+	public unsafe struct basic_string {
+		public sbyte* p;
+		public static sbyte* data(basic_string* s) { return s->p; }
+	}
 	public struct b { }
 	public struct c { }
-	public struct e { }
 	public struct f { }
-	public struct g { }
-	public struct h { }
-	public struct j { }
+	public struct allocator_uint { }
+	public struct vector_uint {
+		public struct iterator { }
+	}
+	public struct vector_Motion {
+		public struct iterator { }
+	}
 	public struct l { }
-	public struct q { }
-	public struct r { }
-	public struct s { }
-	public struct u { }
-	public struct aa { }
-	public struct ab { }
-	public struct ac { }
-	public struct ad { }
-	public struct ae { }
-	public struct af {
+	public struct vector_Frame { }
+	public struct vector_GLCommand { }
+	public struct allocator_Frame { }
+	public struct allocator_GLCommand { }
+	public struct vector_TriVert { }
+	public struct vector_CommandVert { }
+	public struct allocator_TriVert { }
+	public struct allocator_CommandVert { }
+	public struct list_int {
 		public struct iterator { }
 		public struct const_iterator { }
 	}
-	public struct ag {
+	public struct _List_nod_int {
 		public struct _Node { }
 	}
-	public struct ai { }
+	public struct allocator_Node { }
 	public struct aj { }
 	public struct logic_error { }
 	public struct runtime_error { }

@@ -9,7 +9,7 @@
 #ifndef GB_H
 #define GB_H
 
-/* std.d: C# reads the characters through gb.d.data. */
+/* std.basic_string: C# reads the characters through std.basic_string.data. */
 typedef struct gb_string { char *p; } gb_string;
 
 /* gb.math.V3 */

@@ -24,7 +24,7 @@ namespace gb.cs.graphics
 		unsafe public string GetName() { 
 			IntPtr i;
 			unsafe {
-				i = (IntPtr) gb.d.data(&mpModel->Name);
+				i = (IntPtr) std.basic_string.data(&mpModel->Name);
 			}
 			return Marshal.PtrToStringAnsi(i);
 		}

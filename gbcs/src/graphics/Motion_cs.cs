@@ -39,7 +39,7 @@ namespace gb.cs.graphics
 		unsafe public virtual string GetName() { 
 			IntPtr i;
 			unsafe {
-			i = (IntPtr) gb.d.data(&mpMotion->name);
+			i = (IntPtr) std.basic_string.data(&mpMotion->name);
 			}
 			return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(i); 
 		}
