@@ -698,7 +698,7 @@ namespace GBEditor {
 			foreach(GBTreeNode node in gbTreeView.Nodes) {
 				// If it is modified, save it
 				if (node.IsModified && node.Nodes.Count > 0) {
-					switch((DialogResult)MessageBox.Show("Node has been modified.  Would you like to save?", "Closing Node", MessageBoxButtons.YesNoCancel)) {
+					switch(MessageBox.Show("Node has been modified.  Would you like to save?", "Closing Node", MessageBoxButtons.YesNoCancel)) {
 						case DialogResult.Yes:
 							exit &= SaveNode(node);
 							break;

@@ -99,11 +99,11 @@ public class View : OpenGLControl
 		Size size = Size;
 		// A minimized view has no height; one pixel keeps the ratio finite.
 		if (size.Height == 0) size.Height = 1;
-		double ratio = (double) size.Width / (double) size.Height;
+		double ratio = (double) size.Width / size.Height;
 
 		OpenGL.glMatrixMode (OpenGL.GL_PROJECTION);
 		OpenGL.glLoadIdentity ();
-		GLU.gluPerspective((double)viewAngle, ratio, (double)NearZ, (double)FarZ);
+		GLU.gluPerspective(viewAngle, ratio, NearZ, FarZ);
 
 		// Leaves the modelview matrix current and reset, so drawing code starts from identity.
 		OpenGL.glMatrixMode (OpenGL.GL_MODELVIEW);
@@ -142,7 +142,7 @@ public class View : OpenGLControl
 	public void Draw ()
 	{
 		// Paint overrides receive null here and must not read the event arguments.
-		this.OnPaint ((PaintEventArgs) null);
+		this.OnPaint (null);
 	}
 
 	public virtual void UpdateView()

@@ -175,7 +175,7 @@ internal unsafe partial class Module
     [SpecialName]
     public static gb.math.V3* ctor(gb.math.V3* self, float x, float y, float z)
     {
-        float* xField = ((float*)(((byte*)self)));
+        float* xField = ((float*)self);
         *xField = x;
         
         float* yField = ((float*)(((byte*)self) + 4));
@@ -189,8 +189,8 @@ internal unsafe partial class Module
     [SpecialName]
     public static gb.math.V3* ctor(gb.math.V3* self, gb.math.V3* v)
     {
-        float* xField = ((float*)(((byte*)self)));
-        *xField = *((float*)(((byte*)v)));
+        float* xField = ((float*)self);
+        *xField = *((float*)v);
         
         float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
@@ -202,7 +202,7 @@ internal unsafe partial class Module
     
     public static void Clear(gb.math.V3* self)
     {
-        float* xField = ((float*)(((byte*)self)));
+        float* xField = ((float*)self);
         *xField = 0f;
         
         float* yField = ((float*)(((byte*)self) + 4));
@@ -215,7 +215,7 @@ internal unsafe partial class Module
     [SpecialName]
     public static gb.math.V4* ctor(gb.math.V4* self, float x, float y, float z, float w)
     {
-        float* xField = ((float*)(((byte*)self)));
+        float* xField = ((float*)self);
         *xField = x;
         
         float* yField = ((float*)(((byte*)self) + 4));
@@ -232,8 +232,8 @@ internal unsafe partial class Module
     [SpecialName]
     public static gb.math.V4* ctor(gb.math.V4* self, gb.math.V4* v)
     {
-        float* xField = ((float*)(((byte*)self)));
-        *xField = *((float*)(((byte*)v)));
+        float* xField = ((float*)self);
+        *xField = *((float*)v);
         
         float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
@@ -252,8 +252,8 @@ internal unsafe partial class Module
     [SpecialName]
     public static gb.math.V4* ctor(gb.math.V4* self, gb.math.V3* v, float w)
     {
-        float* xField = ((float*)(((byte*)self)));
-        *xField = *((float*)(((byte*)v)));
+        float* xField = ((float*)self);
+        *xField = *((float*)v);
         
         float* yField = ((float*)(((byte*)self) + 4));
         *yField = *((float*)(((byte*)v) + 4));
@@ -271,7 +271,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void Clear(gb.math.V4* self)
     {
-        float* xField = ((float*)(((byte*)self)));
+        float* xField = ((float*)self);
         *xField = 0f;
         
         float* yField = ((float*)(((byte*)self) + 4));
@@ -302,7 +302,7 @@ internal unsafe partial class Module
                 float* yField = ((float*)(((byte*)row) - 4));
                 *yField = 0f;
                 
-                float* zField = ((float*)(((byte*)row)));
+                float* zField = ((float*)row);
                 *zField = 0f;
                 
                 float* wField = ((float*)(((byte*)row) + 4));
@@ -435,7 +435,7 @@ internal unsafe partial class Module
     
     public static void deallocate(std.allocator_uint* self, uint* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static uint max_size(std.allocator_uint* self)
@@ -570,8 +570,8 @@ internal unsafe partial class Module
     
     public static uint* _Uninitialized_copy(std.vector_uint.iterator _First, std.vector_uint.iterator _Last, uint* _Dest, std.allocator_uint* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        return _Uninit_copy(_First, _Last, _Dest, _Al, tagCopy);
+        std._Nonscalar_ptr_iterator_tag tag;
+        return _Uninit_copy(_First, _Last, _Dest, _Al, tag);
     }
     
     public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(std.vector_uint.iterator* unnamed0, uint** unnamed1)
@@ -706,10 +706,10 @@ internal unsafe partial class Module
         {
             if ((flags & 1U) != 0)
             {
-                delete((void*)self);
+                delete(self);
             }
         }
-        return (void*)self;
+        return self;
     }
     
     /// <summary>
@@ -722,8 +722,8 @@ internal unsafe partial class Module
         {
             if (first != 0U)
             {
-                std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tagCopy);
+                std._Nonscalar_ptr_iterator_tag tag;
+                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tag);
                 delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
@@ -747,8 +747,8 @@ internal unsafe partial class Module
         {
             if (first != 0U)
             {
-                std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tagCopy);
+                std._Nonscalar_ptr_iterator_tag tag;
+                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tag);
                 delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
@@ -768,8 +768,8 @@ internal unsafe partial class Module
         {
             if (first != 0U)
             {
-                std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tagCopy);
+                std._Nonscalar_ptr_iterator_tag tag;
+                _Destroy_range((gb.md2.Frame*)first, (gb.md2.Frame*)*((int*)(((byte*)self) + 8)), (std.allocator_Frame*) self, tag);
                 delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
@@ -789,8 +789,8 @@ internal unsafe partial class Module
         {
             if (first != 0U)
             {
-                std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tagCopy);
+                std._Nonscalar_ptr_iterator_tag tag;
+                _Destroy_range((gb.md2.GLCommand*)first, (gb.md2.GLCommand*)*((int*)(((byte*)self) + 8)), (std.allocator_GLCommand*) self, tag);
                 delete((void*)*((int*)(((byte*)self) + 4)));
             }
         }
@@ -806,36 +806,36 @@ internal unsafe partial class Module
     
     public static void _Destroy(std.vector_Frame* self, gb.md2.Frame* _First, gb.md2.Frame* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        _Destroy_range(_First, _Last, (std.allocator_Frame*) self, tagCopy);
+        std._Nonscalar_ptr_iterator_tag tag;
+        _Destroy_range(_First, _Last, (std.allocator_Frame*) self, tag);
     }
     
     public static void deallocate(std.allocator_Frame* self, gb.md2.Frame* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static void _Destroy(std.vector_GLCommand* self, gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last)
     {
-        std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        _Destroy_range(_First, _Last, (std.allocator_GLCommand*) self, tagCopy);
+        std._Nonscalar_ptr_iterator_tag tag;
+        _Destroy_range(_First, _Last, (std.allocator_GLCommand*) self, tag);
     }
     
     public static void deallocate(std.allocator_GLCommand* self, gb.md2.GLCommand* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static void _Destroy_range(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.allocator_Frame* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        _Destroy_range(_First, _Last, _Al, tagCopy);
+        std._Nonscalar_ptr_iterator_tag tag;
+        _Destroy_range(_First, _Last, _Al, tag);
     }
     
     public static void _Destroy_range(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.allocator_GLCommand* _Al)
     {
-        std._Nonscalar_ptr_iterator_tag tag, tagCopy = tag;
-        _Destroy_range(_First, _Last, _Al, tagCopy);
+        std._Nonscalar_ptr_iterator_tag tag;
+        _Destroy_range(_First, _Last, _Al, tag);
     }
     
     public static std._Nonscalar_ptr_iterator_tag _Ptr_cat(gb.md2.Frame** unnamed0, gb.md2.Frame** unnamed1)
@@ -850,7 +850,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void _Destroy_range(gb.md2.Frame* _First, gb.md2.Frame* _Last, std.allocator_Frame* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
-        if ((IntPtr)_First != (IntPtr)_Last)
+        if (_First != _Last)
         {
             do
             {
@@ -859,7 +859,7 @@ internal unsafe partial class Module
                     _First = (gb.md2.Frame*) (((byte*)_First) + 32);
                 }
             }
-            while ((IntPtr)_First != (IntPtr)_Last);
+            while (_First != _Last);
         }
     }
     
@@ -875,7 +875,7 @@ internal unsafe partial class Module
     /// </summary>
     public static void _Destroy_range(gb.md2.GLCommand* _First, gb.md2.GLCommand* _Last, std.allocator_GLCommand* _Al, std._Nonscalar_ptr_iterator_tag unnamed3)
     {
-        if ((IntPtr)_First != (IntPtr)_Last)
+        if (_First != _Last)
         {
             do
             {
@@ -884,7 +884,7 @@ internal unsafe partial class Module
                     _First = (gb.md2.GLCommand*) (((byte*)_First) + 20);
                 }
             }
-            while ((IntPtr)_First != (IntPtr)_Last);
+            while (_First != _Last);
         }
     }
     
@@ -918,10 +918,10 @@ internal unsafe partial class Module
         {
             if ((flags & 1U) != 0)
             {
-                delete((void*)self);
+                delete(self);
             }
         }
-        return (void*)self;
+        return self;
     }
     
     public static void* __delDtor(gb.md2.GLCommand* self, uint flags)
@@ -930,10 +930,10 @@ internal unsafe partial class Module
         {
             if ((flags & 1U) != 0)
             {
-                delete((void*)self);
+                delete(self);
             }
         }
-        return (void*)self;
+        return self;
     }
     
     /// <summary>
@@ -1070,7 +1070,7 @@ internal unsafe partial class Module
     
     public static void deallocate(std.allocator_TriVert* self, gb.md2.TriVert* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static void _Destroy(std.vector_CommandVert* self, gb.md2.CommandVert* _First, gb.md2.CommandVert* _Last)
@@ -1079,7 +1079,7 @@ internal unsafe partial class Module
     
     public static void deallocate(std.allocator_CommandVert* self, gb.md2.CommandVert* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static void _Destroy_range(gb.md2.TriVert* _First, gb.md2.TriVert* _Last, std.allocator_TriVert* _Al)
@@ -1351,7 +1351,7 @@ internal unsafe partial class Module
     
     public static void deallocate(std.allocator_Node* self, std._List_nod_int._Node* _Ptr, uint unnamed1)
     {
-        delete((void*)_Ptr);
+        delete(_Ptr);
     }
     
     public static void destroy(std.allocator_Node* self, std._List_nod_int._Node* _Ptr)
@@ -1390,7 +1390,7 @@ internal unsafe partial class Module
     {
         // Fills next, prev and the copied value in node order. The target memory is written
         // without being cleared first.
-        std._List_nod_int._Node** nextSlot = (std._List_nod_int._Node**)(int) self;
+        std._List_nod_int._Node** nextSlot = (std._List_nod_int._Node**) self;
         *nextSlot = _Nextarg;
         
         std._List_nod_int._Node** prevSlot = (std._List_nod_int._Node**) (((byte*)self) + 4);

@@ -22,11 +22,7 @@ namespace gb.cs.graphics
 		/// built each call.
 		/// </summary>
 		unsafe public string GetName() { 
-			IntPtr i;
-			unsafe {
-				i = (IntPtr) std.basic_string.data(&mpModel->Name);
-			}
-			return Marshal.PtrToStringAnsi(i);
+			return Marshal.PtrToStringAnsi((IntPtr) std.basic_string.data(&mpModel->Name));
 		}
 		unsafe public uint GetID() { return (uint)mpModel->ID; }
 

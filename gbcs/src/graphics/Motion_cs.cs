@@ -37,11 +37,7 @@ namespace gb.cs.graphics
 		/// every call.
 		/// </summary>
 		unsafe public virtual string GetName() { 
-			IntPtr i;
-			unsafe {
-			i = (IntPtr) std.basic_string.data(&mpMotion->name);
-			}
-			return System.Runtime.InteropServices.Marshal.PtrToStringAnsi(i); 
+			return System.Runtime.InteropServices.Marshal.PtrToStringAnsi((IntPtr) std.basic_string.data(&mpMotion->name)); 
 		}
 		unsafe public virtual uint GetID() { 
 			return (uint)mpMotion->ID;
