@@ -577,27 +577,27 @@ namespace GBEditor {
 				if (opDlg.ShowDialog() == DialogResult.OK) {
 					// Extract extension and set up save dialog
 					string ext = gb.cs.io.Functions_cs.Extension(opDlg.FileName);
-					string committedName = System.IO.Path.GetFileNameWithoutExtension(opDlg.FileName);
-					StringBuilder oExt = new StringBuilder();
+					string baseName = System.IO.Path.GetFileNameWithoutExtension(opDlg.FileName);
+					StringBuilder saveName = new StringBuilder();
 					StringBuilder savFilter = new StringBuilder();
 					// Get gb ext for save dialog
 					if (ext == Md2_cs.GetFileExt()) {
-						oExt.Append(committedName + "." + FileExt_cs.VModel);
+						saveName.Append(baseName + "." + FileExt_cs.VModel);
 						savFilter.Append("VertexModel file (*.gv1)|*.gv1;");
 					}
 					else if (ext == "ply") {
-						oExt.Append(committedName + "." + FileExt_cs.SMesh);
+						saveName.Append(baseName + "." + FileExt_cs.SMesh);
 						savFilter.Append("SkeletalMesh file (*.gm1)|*.gm1");
 					}
 					else if (ext == "kfm") {
-						oExt.Append(committedName + "." + FileExt_cs.SMotion);
+						saveName.Append(baseName + "." + FileExt_cs.SMotion);
 						savFilter.Append("SkeletalMotion file (*.gm2)|*.gm2");
 					}
 					else
 						return;
 					// Open a save dialog	
 					using(SaveFileDialog svDlg = new SaveFileDialog()) {
-						svDlg.FileName = oExt.ToString();
+						svDlg.FileName = saveName.ToString();
 						svDlg.Filter = savFilter.ToString();
 						if (svDlg.ShowDialog() == DialogResult.OK) {
 							ext = gb.cs.io.Functions_cs.Extension(svDlg.FileName);

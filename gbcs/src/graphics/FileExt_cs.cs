@@ -1,7 +1,7 @@
 namespace gb.cs.graphics
 {
 	/// <summary>
-	/// Empty abstract base with no members; subclasses supply all behaviour.
+	/// The extensions of the gb file formats, without their dots.
 	/// </summary>
 	public abstract class FileExt_cs
 	{

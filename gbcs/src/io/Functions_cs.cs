@@ -1,6 +1,6 @@
 namespace gb.cs.io {
 	/// <summary>
-	/// Empty abstract base with no members; subclasses supply all behaviour.
+	/// Helpers for file names.
 	/// </summary>
 	public abstract class Functions_cs {
 		/// <summary>
